@@ -1,0 +1,295 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Security.Principal;
+using System.ServiceModel;
+using System.Windows;
+using System.Windows.Controls;
+using Telerik.Windows.Controls;
+
+namespace MiriDor
+{
+    public partial class WinMain : RadWindow
+    {
+        #region 變量
+        private async void FlashDeviceRefreshLoop()
+        {
+            while (true)
+            {
+                try
+                {
+                    // The whole body, service calls included, runs on the UI thread, because the
+                    // list boxes below can only be changed there.
+                    this.Dispatcher.Invoke(new Action(() =>
+                    {
+                        if (string.IsNullOrEmpty(needFlasshDeviceNo)) return;
+
+                        // The request is copied and cleared before any service call, so each
+                        // flagged device is handled once. If a later call throws, that request is
+                        // not retried.
+                        string tempNeedFlasshDeviceNo = needFlasshDeviceNo;
+                        needFlasshDeviceNo = "";
+                        List<LCService.DeviceInfo> di = Apps.client.GetDeviceInfoByCustomerID(Apps.account.ID).OrderByDescending(c => c.DeviceNo).ToList();
+                        LCService.DeviceInfo dd = di.Where(s => s.DeviceNo == tempNeedFlasshDeviceNo).FirstOrDefault();
+
+                        string[] DeviceNoArray = new string[] { tempNeedFlasshDeviceNo };
+                        // This replaces the shared cache with data for this one device.
+                        // AddOnlineList and AddRealList fetch again only when the field is null,
+                        // so they will reuse this result.
+                        dicDeviceDataAndMyDeviceUseTime = getDeviceDataAndMyDeviceUseTime(DeviceNoArray.ToList());
+                        if (dicDeviceDataAndMyDeviceUseTime == null) return;
+                        List<LCService.DeviceData> DataList = dicDeviceDataAndMyDeviceUseTime.myDeviceData;
+                        List<LCService.MyDeviceUseTime> myDeviceUseTime = dicDeviceDataAndMyDeviceUseTime.myDeviceUseTime;
+
+                        int UseTime = 0;
+
+                        // dd is null when the device is not among the customer's devices; nothing
+                        // is refreshed then.
+                        if (DataList != null && dd != null)
+                        {
+                            LCService.DeviceData datum = DataList.Where(s => s.DeviceNo.ToLower() == tempNeedFlasshDeviceNo.ToLower()).FirstOrDefault();
+                            LCService.MyDeviceUseTime myDeviceUseTimeItem = myDeviceUseTime.Where(s => s.DeviceNo.ToLower() == tempNeedFlasshDeviceNo.ToLower()).FirstOrDefault();
+                            UseTime = myDeviceUseTimeItem == null ? 0 : myDeviceUseTimeItem.UseTime;
+
+                            if (datum != null)
+                            {
+                                // The All list gets true and each per-model list gets false. A
+                                // device type not named below updates only the All list.
+                                AddDateItem(dd, datum, _listData_All, UseTime, true);
+                                if (dd.DeviceType == "LCK20") AddDateItem(dd, datum, _listData_LCK20, UseTime, false);
+                                else if (dd.DeviceType == "LCK30") AddDateItem(dd, datum, _listData_LCK30, UseTime, false);
+                                else if (dd.DeviceType == "LCK40") AddDateItem(dd, datum, _listData_LCK40, UseTime, false);
+                                else if (dd.DeviceType == "LCK60") AddDateItem(dd, datum, _listData_LCK60, UseTime, false);
+                                else if (dd.DeviceType == "LCH15") AddDateItem(dd, datum, _listData_LCH15, UseTime, false);
+                                else if (dd.DeviceType == "LCH20") AddDateItem(dd, datum, _listData_LCH20, UseTime, false);
+                                else if (dd.DeviceType == "LCH30") AddDateItem(dd, datum, _listData_LCH30, UseTime, false);
+                                else if (dd.DeviceType == "LCH15B") AddDateItem(dd, datum, _listData_LCH15B, UseTime, false);
+                                else if (dd.DeviceType == "LCH20B") AddDateItem(dd, datum, _listData_LCH20B, UseTime, false);
+                                else if (dd.DeviceType == "LCH30B") AddDateItem(dd, datum, _listData_LCH30B, UseTime, false);
+                                else if (dd.DeviceType == "LCM08B") AddDateItem(dd, datum, _listData_LCM08B, UseTime, false);
+                            }
+                            else
+                            {
+                                // No reading for this device, so its rows are rebuilt through
+                                // AddDateItemNull.
+                                AddDateItemNull(dd, _listData_All, true);
+                                if (dd.DeviceType == "LCK20") AddDateItemNull(dd, _listData_LCK20, false);
+                                if (dd.DeviceType == "LCK30") AddDateItemNull(dd, _listData_LCK30, false);
+                                if (dd.DeviceType == "LCK40") AddDateItemNull(dd, _listData_LCK40, false);
+                                if (dd.DeviceType == "LCK60") AddDateItemNull(dd, _listData_LCK60, false);
+                                if (dd.DeviceType == "LCH15") AddDateItemNull(dd, _listData_LCH15, false);
+                                if (dd.DeviceType == "LCH20") AddDateItemNull(dd, _listData_LCH20, false);
+                                if (dd.DeviceType == "LCH30") AddDateItemNull(dd, _listData_LCH30, false);
+                                if (dd.DeviceType == "LCH15B") AddDateItemNull(dd, _listData_LCH15B, false);
+                                if (dd.DeviceType == "LCH20B") AddDateItemNull(dd, _listData_LCH20B, false);
+                                if (dd.DeviceType == "LCH30B") AddDateItemNull(dd, _listData_LCH30B, false);
+                                if (dd.DeviceType == "LCM08B") AddDateItemNull(dd, _listData_LCM08B, false);
+                            }
+
+                        }
+                    }));
+                }
+                catch (Exception ex) { }
+            }
+        }
+
+
+        //呼叫初始化時的設備
+        private void AddOnlineList(List<LCService.DeviceInfo> listDeviceInfo, LCService.DeviceData[] DataList)
+        {
+            // Appends online devices not yet shown, then moves abnormal and alert devices to the
+            // top.
+            List<string> GetDataIDList = new List<string>();
+            List<string> DeviceList = listDeviceInfo.Select(c => c.DeviceNo).ToList();
+            List<string> list999 = new List<string>();
+
+            if (dicDeviceDataAndMyDeviceUseTime == null)
+            {
+                // With no cached result, readings and use times are fetched for every device in
+                // list that belongs to the signed-in account.
+                string[] DeviceNoArray = list.Where(c => c.CustomerID == Apps.account.ID).Select(c => c.DeviceNo).ToArray();
+                dicDeviceDataAndMyDeviceUseTime = getDeviceDataAndMyDeviceUseTime(DeviceNoArray.ToList());
+                if (dicDeviceDataAndMyDeviceUseTime == null) return;
+            }
+            List<LCService.MyDeviceUseTime> myDeviceUseTime = dicDeviceDataAndMyDeviceUseTime.myDeviceUseTime;
+            // Without use times nothing is added or reordered.
+            if (myDeviceUseTime == null) return;
+
+            //加入在線設備
+            foreach (var item in _listData_Online.Items)
+            {
+                GetDataIDList.Add(((Control.DataItem)item).DeviceNo);
+            }
+
+            foreach (var item in DeviceList)
+            {
+                if (!GetDataIDList.Contains(item))
+                {
+                    list999.Add(item);
+                }
+            }
+            // New devices are appended in descending string order, e.g. "B2", "A9", "A10".
+            list999 = list999.OrderByDescending(c => c).ToList();
+
+            List<string> ReloctionList = new List<string>();
+            List<string> AbnormalList = new List<string>();
+
+            foreach (var item in list999)
+            {
+                // Sorting by CreateDate descending makes FirstOrDefault the newest reading.
+                // Matching ignores case.
+                var DeviceData = DataList.OrderByDescending(c => c.CreateDate).Where(s => s.DeviceNo.ToUpper() == item.ToUpper() || s.DeviceNo.ToUpper() == item.ToUpper()).FirstOrDefault();
+                var deviceInfo = list.Where(s => s.DeviceNo.ToUpper() == item.ToUpper() || s.DeviceNo.ToUpper() == item.ToUpper()).FirstOrDefault();
+                var myDeviceUseTimeItem = myDeviceUseTime.Where(s => s.DeviceNo.ToUpper() == item.ToUpper() || s.DeviceNo.ToUpper() == item.ToUpper()).FirstOrDefault();
+                int UseTime = myDeviceUseTimeItem == null ? 0 : myDeviceUseTimeItem.UseTime;
+
+                // A device missing either a reading or its info is not added.
+                if (DeviceData != null && deviceInfo != null)
+                {
+                    var NewItem = new Control.DataItem();
+                    NewItem = getDataItemByDeviceData(DeviceData, NewItem, deviceInfo, UseTime);
+                    _listData_Online.Items.Add(NewItem);
+                }
+            }
+
+
+            foreach (Control.DataItem item in _listData_Online.Items)
+            {
+                // Abnormal is checked first, so a device at level 2 on any flag, or leaking
+                // ("漏气"), goes only to AbnormalList. Level 1 counts as an alert only on the first
+                // four flags.
+                if (item.IsQieGeYuJing == 2 ||
+                    item.IsZhunZhiYuJing == 2 ||
+                    item.IsJuJiaoYuJing == 2 ||
+                    item.IsJuJiaoNoProtectYuJing == 2 ||
+                    item.IsPenZuiYuJing == 2 ||
+                    item.IsQieGeQiTiYuJing == 2 ||
+                    item.IsFindAir == "漏气")
+                {
+                    AbnormalList.Add(item.DeviceNo);
+                }
+                else if (item.IsQieGeYuJing == 1 ||
+                    item.IsZhunZhiYuJing == 1 ||
+                    item.IsJuJiaoYuJing == 1 || 
+                    item.IsJuJiaoNoProtectYuJing == 1)
+                {
+                    ReloctionList.Add(item.DeviceNo);
+                }
+            }
+
+
+            // Relocated devices are handled before abnormal ones and each is inserted at index 0.
+            // The abnormal devices therefore end above the alerts, and within each group the last
+            // one ends topmost. E.g. alerts [A, B] and abnormal [C] give C, B, A.
+            int insertIndex = 0;
+            foreach (string DeviceNo in ReloctionList)
+            {
+                int ItemIndex = getOnlineIndex(_listData_Online, DeviceNo);
+                if (ItemIndex >= 0)
+                {
+                    // The old row is removed first. If no reading or info is found below, the
+                    // device is not put back.
+                    _listData_Online.Items.RemoveAt(ItemIndex);
+
+                    var datum = DataList.OrderByDescending(c => c.CreateDate).Where(s => s.DeviceNo.ToUpper() == DeviceNo.ToUpper() || s.DeviceNo.ToUpper() == DeviceNo.ToUpper()).FirstOrDefault();
+                    var deviceInfo = list.Where(s => s.DeviceNo.ToUpper() == DeviceNo.ToUpper() || s.DeviceNo.ToUpper() == DeviceNo.ToUpper()).FirstOrDefault();
+                    var myDeviceUseTimeItem = myDeviceUseTime.Where(s => s.DeviceNo.ToUpper() == DeviceNo.ToUpper() || s.DeviceNo.ToUpper() == DeviceNo.ToUpper()).FirstOrDefault();
+                    int UseTime = myDeviceUseTimeItem == null ? 0 : myDeviceUseTimeItem.UseTime;
+
+                    if (datum != null && deviceInfo != null)
+                    {
+                        var NewItem = new Control.DataItem();
+                        NewItem = getDataItemByDeviceData(datum, NewItem, deviceInfo, UseTime);
+                        _listData_Online.Items.Insert(0, NewItem);
+                        insertIndex++;
+                        // Scrolling follows the moved item only while isClickItem is 0.
+                        if (isClickItem == 0) _listData_Online.ScrollIntoView(NewItem);
+                    }
+                }
+            }
+            foreach (string DeviceNo in AbnormalList)
+            {
+                int ItemIndex = getOnlineIndex(_listData_Online, DeviceNo);
+                if (ItemIndex >= 0)
+                {
+                    _listData_Online.Items.RemoveAt(ItemIndex);
+
+                    var datum = DataList.OrderByDescending(c => c.CreateDate).Where(s => s.DeviceNo.ToUpper() == DeviceNo.ToUpper() || s.DeviceNo.ToUpper() == DeviceNo.ToUpper()).FirstOrDefault();
+                    var deviceInfo = list.Where(s => s.DeviceNo.ToUpper() == DeviceNo.ToUpper() || s.DeviceNo.ToUpper() == DeviceNo.ToUpper()).FirstOrDefault();
+                    var myDeviceUseTimeItem = myDeviceUseTime.Where(s => s.DeviceNo.ToUpper() == DeviceNo.ToUpper() || s.DeviceNo.ToUpper() == DeviceNo.ToUpper()).FirstOrDefault();
+                    int UseTime = myDeviceUseTimeItem == null ? 0 : myDeviceUseTimeItem.UseTime;
+
+                    if (datum != null && deviceInfo != null)
+                    {
+                        var NewItem = new Control.DataItem();
+                        NewItem = getDataItemByDeviceData(datum, NewItem, deviceInfo, UseTime);
+                        _listData_Online.Items.Insert(0, NewItem);
+                        insertIndex++;
+                        if (isClickItem == 0) _listData_Online.ScrollIntoView(NewItem);
+                    }
+                }
+            }
+        }
+
+
+        /// <summary>
+        /// Rebuilds, at the top of its per-model list, each given device whose row is not marked.
+        /// </summary>
+        private void AddRealList(List<LCService.DeviceInfo> listDeviceInfo, LCService.DeviceData[] DataList)
+        {
+            if (dicDeviceDataAndMyDeviceUseTime == null)
+            {
+                string[] DeviceNoArray = list.Where(c => c.CustomerID == Apps.account.ID).Select(c => c.DeviceNo).ToArray();
+                dicDeviceDataAndMyDeviceUseTime = getDeviceDataAndMyDeviceUseTime(DeviceNoArray.ToList());
+                if (dicDeviceDataAndMyDeviceUseTime == null) return;
+            }
+            List<LCService.MyDeviceUseTime> myDeviceUseTime = dicDeviceDataAndMyDeviceUseTime.myDeviceUseTime;
+            if (myDeviceUseTime == null) return;
+
+            foreach (var item in listDeviceInfo)
+            {
+                // A device type not listed leaves this new empty ListBox, so getOnlineIndex finds
+                // no row and the device is skipped.
+                ListBox DeviceTypeList = new ListBox();
+
+                switch (item.DeviceType)
+                {
+                    case "LCK20": DeviceTypeList = _listData_LCK20; break;
+                    case "LCK30": DeviceTypeList = _listData_LCK30; break;
+                    case "LCK40": DeviceTypeList = _listData_LCK40; break;
+                    case "LCK60": DeviceTypeList = _listData_LCK60; break;
+                    case "LCH15": DeviceTypeList = _listData_LCH15; break;
+                    case "LCH20": DeviceTypeList = _listData_LCH20; break;
+                    case "LCH30": DeviceTypeList = _listData_LCH30; break;
+                    case "LCH15B": DeviceTypeList = _listData_LCH15B; break;
+                    case "LCH20B": DeviceTypeList = _listData_LCH20B; break;
+                    case "LCH30B": DeviceTypeList = _listData_LCH30B; break;
+                    case "LCM08B": DeviceTypeList = _listData_LCM08B; break;
+                }
+
+                bool isMarked = false;
+                int ItemIndex = getOnlineIndex(DeviceTypeList, item.DeviceNo, out isMarked);
+                // Marked rows are left untouched, as are devices with no row yet.
+                if (ItemIndex >= 0 && !isMarked)
+                {
+                    DeviceTypeList.Items.RemoveAt(ItemIndex);
+
+                    var datum = DataList.OrderByDescending(c => c.CreateDate).Where(s => s.DeviceNo.ToUpper() == item.DeviceNo.ToUpper() || s.DeviceNo.ToUpper() == item.DeviceNo.ToUpper()).FirstOrDefault();
+                    var myDeviceUseTimeItem = myDeviceUseTime.Where(s => s.DeviceNo.ToUpper() == item.DeviceNo.ToUpper() || s.DeviceNo.ToUpper() == item.DeviceNo.ToUpper()).FirstOrDefault();
+                    int UseTime = myDeviceUseTimeItem == null ? 0 : myDeviceUseTimeItem.UseTime;
+
+                    if (datum != null && item != null)
+                    {
+                        var NewItem = new Control.DataItem();
+                        NewItem = getDataItemByDeviceData(datum, NewItem, item, UseTime);
+                        // Each refreshed device moves to index 0, so the last one processed ends
+                        // topmost.
+                        DeviceTypeList.Items.Insert(0, NewItem);
+                    }
+                }
+            }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,519 @@
+using MiriDor.LCService;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Telerik.Windows.Controls;
+using System.Windows.Markup;
+using System.Windows.Interop;
+using System.Collections;
+using System.Diagnostics;
+using System.Threading;
+using System.Threading.Tasks;
+using MiriDor.Control;
+using System.Windows;
+using System.Windows.Controls;
+
+namespace MiriDor
+{
+    public partial class WinMain : Telerik.Windows.Controls.RadWindow
+    {
+        private List<DeviceInfo> list;
+        private RadDesktopAlertManager desktopAlertManager;
+        private System.Threading.Thread thread;
+        private System.Threading.Thread thread2;
+
+        public WinMain( )
+        {
+            
+            System.Diagnostics.Stopwatch stopw = new Stopwatch();
+            stopw.Start();
+            InitializeComponent();
+            desktopAlertManager = new RadDesktopAlertManager(AlertScreenPosition.BottomRight, 5d);
+            tb_title.Text = Apps.account.Name;
+            stopw.Restart();
+                // Devices are sorted by number in descending order, and every list is filled in
+                // this order.
+                list = Apps.client.GetDeviceInfoByCustomerID(Apps.account.ID).OrderByDescending(c => c.DeviceNo).ToList();
+            // Devices that have never started are asked to initialise their data. The calls are
+            // not awaited and their results are not observed.
+            var tt = list.Where(c => c.FirstStartDate == null);
+            foreach (var item in tt)
+            {
+                Task.Run(() =>
+                {
+                    Apps.client.InitDeviceDataAsync(item.DeviceNo);
+                });
+            }
+            stopw.Restart();
+            UserInitData(list);
+            stopw.Stop();
+            LoadErrorLogAndMessageTaskFirst();
+            // This local variable is separate from the field thread, which UserInitData uses for
+            // UpdateData.
+            Thread thread = new Thread(UserInitDataByNeedFlasshDeviceNo);
+            thread.Start();
+            SearchTextInput.Text = "";
+            strThisDevicePic = AppDomain.CurrentDomain.BaseDirectory + @"Resources\Images\LCH15_Online.png";
+            strThisDevicePicType = "LCH15";
+        }
+
+        protected override void OnPreviewClosed(WindowPreviewClosedEventArgs args)
+        {
+            if (MessageBox.Show("您是否要退出5G-LINK智能激光头远程服务系统?", "提醒消息", MessageBoxButton.YesNo) == MessageBoxResult.Yes)
+            {
+                args.Cancel = false;
+                // Threads created with new Thread run in the foreground and would keep the process
+                // alive. Environment.Exit ends them along with the process.
+                Application.Current.Shutdown();
+                Environment.Exit(0);
+            }
+            else
+            {
+                // Cancelling keeps the window open when the user answers No.
+                args.Cancel = true;
+            }
+        }
+
+        private void DeleteDataItem(Image img,ListBox Templistbox)
+        {
+            // Every DeleteDataItem call sends the delete to the service, so one confirmed delete
+            // calls it once for each list passed in.
+            Apps.client.DeleteDeveceNo(img.Tag.ToString(), Apps.account.ID);
+            // Items is copied to an array first because removing from Items while enumerating it
+            // would throw.
+            object[] item = new object[Templistbox.Items.Count];
+            Templistbox.Items.CopyTo(item, 0);
+            foreach (DataItem di in item)
+            {
+                if (di.DeviceNo == img.Tag.ToString())
+                {
+                    list.Remove(list.FirstOrDefault(s => s.DeviceNo == di.DeviceNo));
+                    if (Templistbox.Items.Count > 0)
+                       Templistbox.Items.Remove(di);
+                }
+            }
+        }
+
+        private void AddDateItem(DeviceInfo deviceInfo, DeviceData data, ListBox List, int intDeviceUseTime, Boolean IsAll)
+        {
+            DataItem item = new DataItem();
+            item.DeviceGlassType = deviceInfo.DeviceGlassType ?? 0;
+            item.DeviceNo = deviceInfo.DeviceNo;
+            item.IsNull = false;
+            item.DeviceType = deviceInfo.DeviceType;
+            if (deviceInfo.FirstStartDate != null)
+            {
+                // TimeSpan.Days drops the partial day, so a gap of 2 days 23 hours shows "2天". A
+                // reading older than the first start gives a negative value, which is shown as
+                // "0天".
+                int day = System.Convert.ToInt32((data.CreateDate - (DateTime)deviceInfo.FirstStartDate).Days);
+                item.DeviceUseDay = day > 0 ? day + "天" : "0天";
+            }
+            else
+            {
+                item.DeviceUseDay = "0天";
+            }
+            if (deviceInfo.FirstStartDate != null)
+            {
+                item.FirstDate = ((DateTime)deviceInfo.FirstStartDate).ToString("yyyy-MM-dd HH:mm:ss");
+                item.EndDate = deviceInfo.LastEndDate.ToString("yyyy-MM-dd HH:mm:ss");
+                item.OnlyFirstDate = ((DateTime)deviceInfo.FirstStartDate).ToString("yyyy-MM-dd");
+                item.OnlyEndDate = deviceInfo.LastEndDate.ToString("yyyy-MM-dd");
+                
+            
+            }
+            else
+            {
+                item.FirstDate = "0000-00-00 00:00:00";
+                item.EndDate = "0000-00-00 00:00:00";
+                item.OnlyFirstDate = "0000-00-00";
+                item.OnlyEndDate = "0000-00-00";
+            }
+            // Any nonzero status counts as online.
+            item.IsOnline = Convert.ToBoolean(deviceInfo.DeviceSatus);
+            item.CustomerMessage = CheckCustomerMessage(deviceInfo);
+
+            item.JuJiaoNoProtectTemp = data.JJNPTemperature.ToString() + "°C";
+            item.ShangBaoHuSanGuang = data.SBHSGValue.ToString() + "cd";
+            item.XiaBaoHuSanGuang = data.XBHSGValue.ToString() + "cd";
+            item.JuJiaoTemp = data.JJTemperature.ToString() + "°C";
+            item.QieGeTemp = data.QGTemperature.ToString() + "°C";
+            item.ZhunZhiTemp = data.ZZTemperature.ToString() + "°C";
+            item.AirPressure = data.AirPressure.ToString();
+            item.Ruler = data.Focus.ToString();
+            item.IsDrawer = data.IsDrawer ? "打开" : "关闭";
+            item.IsPengZhuang = data.IsTouch ? "断开" : "正常";
+            item.IsFindAir = data.IsFindAir ? "漏气" : "正常";
+            item.TotalMinute = intDeviceUseTime.ToString() + "分钟";
+            // Only the All-list call passes IsAll, so dicDevicesLog gets one entry per device.
+            // Removing before Add keeps a refresh from throwing on a duplicate key.
+            if (IsAll)
+            {
+                if (dicDevicesLog.ContainsKey(data.DeviceNo))
+                {
+                    dicDevicesLog.Remove(data.DeviceNo);
+
+                }
+                dicDevicesLog.Add(data.DeviceNo, item);
+            }
+
+            // The dictionary holds this same DataItem, so changes made from here on also show in
+            // the stored entry.
+            getDataItemClearedByDeviceType(deviceInfo.DeviceType, data, ref item);
+            // Each list holds its own DataItem for a device. Deleting one must also remove the
+            // device from its model list and from the All, Online and Search lists.
+            item.bt_Delete.MouseUp += (sender, e) =>
+            {
+                Apps.Confirm("确定要删除这条数据吗？", () =>
+                {
+                    // This relies on bt_Delete being the direct child of a Grid that is the direct
+                    // child of the DataItem. Any other layout makes these casts throw.
+                    Grid grid8 = (Grid)item.bt_Delete.Parent;
+                    DataItem dataItem = (DataItem)grid8.Parent;
+                    Image image2 = (Image)sender;
+                    if (dataItem.DeviceType == "LCK20")
+                        DeleteDataItem(image2, _listData_LCK20);
+                    else if (dataItem.DeviceType == "LCK30")
+                        DeleteDataItem(image2, _listData_LCK30);
+                    else if (dataItem.DeviceType == "LCK40")
+                        DeleteDataItem(image2, _listData_LCK40);
+                    else if (dataItem.DeviceType == "LCK60")
+                        DeleteDataItem(image2, _listData_LCK60);
+                    else if (dataItem.DeviceType == "LCH15")
+                        DeleteDataItem(image2, _listData_LCH15);
+                    else if (dataItem.DeviceType == "LCH20")
+                        DeleteDataItem(image2, _listData_LCH20);
+                    else if (dataItem.DeviceType == "LCH30")
+                        DeleteDataItem(image2, _listData_LCH30);
+                    else if (dataItem.DeviceType == "LCH15B")
+                        DeleteDataItem(image2, _listData_LCH15B);
+                    else if (dataItem.DeviceType == "LCH20B")
+                        DeleteDataItem(image2, _listData_LCH20B);
+                    else if (dataItem.DeviceType == "LCH30B")
+                        DeleteDataItem(image2, _listData_LCH30B);
+                    else if (dataItem.DeviceType == "LCM08B")
+                        DeleteDataItem(image2, _listData_LCM08B);
+
+                    DeleteDataItem(image2, _listData_All);
+                    DeleteDataItem(image2, _listData_Online);
+                    DeleteDataItem(image2, _listData_Search);
+                });
+            };
+            item.bt_Remark.MouseUp += (sender, e) =>
+            {
+                // The remark handler also finds its row through bt_Delete's parent, not through
+                // bt_Remark's.
+                Grid grid7 = (Grid)item.bt_Delete.Parent;
+                DataItem dataItem2 = (DataItem)grid7.Parent;
+                WinShowMessage win = new WinShowMessage(dataItem2.DeviceNo);
+                win.Show();
+            };
+            // An existing row for the device is replaced at its position so the list order stays
+            // put. If the number appears twice, only the last match is replaced.
+            int NewIndex = 0, DeleteIndex = -1;
+            foreach (DataItem i in List.Items)
+            {
+                if (i.DeviceNo == deviceInfo.DeviceNo)
+                    DeleteIndex = NewIndex;
+                NewIndex++;
+            }
+            if (DeleteIndex >= 0)
+            {
+                List.Items.RemoveAt(DeleteIndex);
+                List.Items.Insert(DeleteIndex, item);
+            }
+            else
+                List.Items.Add(item);
+        }
+        private void AddDateItemNull(DeviceInfo temp, ListBox List, Boolean IsAll)
+        {
+            DataItem item = new DataItem();
+
+            item.DeviceNo = temp.DeviceNo;
+            item.DeviceType = temp.DeviceType;
+            item.DeviceGlassType = temp.DeviceGlassType ?? 0;
+            // Rows without readings always show as offline, whatever the stored status is.
+            item.IsOnline = false;
+            item.IsNull = true;
+            item.FirstDate = temp.FirstStartDate == null ? "0000-00-00 00:00:00" : ((DateTime)temp.FirstStartDate).ToString("yyyy-MM-dd HH:mm:ss");
+            item.EndDate= temp.LastEndDate == null ? "0000-00-00 00:00:00" :((DateTime)temp.LastEndDate).ToString("yyyy-MM-dd HH:mm:ss");
+            item.OnlyFirstDate = temp.FirstStartDate == null ? "0000-00-00" : ((DateTime)temp.FirstStartDate).ToString("yyyy-MM-dd");
+            item.OnlyEndDate = temp.LastEndDate == null ? "0000-00-00" : ((DateTime)temp.LastEndDate).ToString("yyyy-MM-dd");
+
+            item.JuJiaoNoProtectTemp = "0°C";
+            item.ShangBaoHuSanGuang = "0cd";
+            item.XiaBaoHuSanGuang = "0cd";
+            item.JuJiaoTemp = "0°C";
+            item.QieGeTemp = "0°C";
+            item.ZhunZhiTemp = "0°C";
+            item.AirPressure = "0";
+            item.Ruler = "0";
+            item.IsDrawer = "";
+            item.IsPengZhuang =  "";
+            item.IsFindAir = "";
+
+            item.CustomerMessage = CheckCustomerMessage(temp);
+            if (temp.FirstStartDate != null)
+            {
+                // Rows without a reading count days up to LastEndDate, not up to a reading time.
+                int day = System.Convert.ToInt32((temp.LastEndDate - (DateTime)temp.FirstStartDate).Days);
+                item.DeviceUseDay = day > 0 ? day + "天" : "0天";
+            }
+            else
+            {
+                item.DeviceUseDay = "0天";
+            }
+            if (IsAll)
+            {
+                if (dicDevicesLog.ContainsKey(item.DeviceNo))
+                {
+                    dicDevicesLog.Remove(item.DeviceNo);
+
+                }
+                dicDevicesLog.Add(Convert.ToString(item.DeviceNo), item);
+            }
+
+            getDataItemClearedByDeviceTypeWith0(temp.DeviceType, ref item);
+            fillGrayLeftLabelByDeviceType();
+            item.bt_Delete.MouseUp += (sender, e) =>
+            {
+                Apps.Confirm("确定要删除这条数据吗？", () =>
+                {
+                    Grid grid9 = (Grid)item.bt_Delete.Parent;
+                    DataItem dataItem3 = (DataItem)grid9.Parent;
+                    Image image3 = (Image)sender;
+                    if (dataItem3.DeviceType == "LCK20")
+                        DeleteDataItem(image3, _listData_LCK20);
+                    else if (dataItem3.DeviceType == "LCK30")
+                        DeleteDataItem(image3, _listData_LCK30);
+                    else if (dataItem3.DeviceType == "LCK40")
+                        DeleteDataItem(image3, _listData_LCK40);
+                    else if (dataItem3.DeviceType == "LCK60")
+                        DeleteDataItem(image3, _listData_LCK60);
+                    else if (dataItem3.DeviceType == "LCH15")
+                        DeleteDataItem(image3, _listData_LCH15);
+                    else if (dataItem3.DeviceType == "LCH20")
+                        DeleteDataItem(image3, _listData_LCH20);
+                    else if (dataItem3.DeviceType == "LCH30")
+                        DeleteDataItem(image3, _listData_LCH30);
+                    else if (dataItem3.DeviceType == "LCH15B")
+                        DeleteDataItem(image3, _listData_LCH15B);
+                    else if (dataItem3.DeviceType == "LCH20B")
+                        DeleteDataItem(image3, _listData_LCH20B);
+                    else if (dataItem3.DeviceType == "LCH30B")
+                        DeleteDataItem(image3, _listData_LCH30B);
+                    else if (dataItem3.DeviceType == "LCM08B")
+                        DeleteDataItem(image3, _listData_LCM08B);
+                    DeleteDataItem(image3, _listData_All);
+                    DeleteDataItem(image3, _listData_Online);
+                    DeleteDataItem(image3, _listData_Search);
+                });
+            };
+            item.bt_Remark.MouseUp += (sender, e) =>
+            {
+                Grid grid8 = (Grid)item.bt_Delete.Parent;
+                DataItem dataItem2 = (DataItem)grid8.Parent;
+                WinShowMessage win = new WinShowMessage(dataItem2.DeviceNo);
+                win.Show();
+            };
+            int NewIndex = 0, DeleteIndex = -1;
+            foreach (DataItem i in List.Items)
+            {
+                if (i.DeviceNo == temp.DeviceNo)
+                    DeleteIndex = NewIndex;
+                NewIndex++;
+            }
+            if (DeleteIndex >= 0)
+            {
+                List.Items.RemoveAt(DeleteIndex);
+                List.Items.Insert(DeleteIndex, item);
+            }
+            else
+                List.Items.Add(item);
+        }
+
+        private string CheckCustomerMessage(DeviceInfo item)
+        {
+            // The message list is fetched once and then reused. If the customer has no messages,
+            // it stays empty and is fetched again on every call.
+            if (ListAllCustomerMessageListView.Count==0)
+            {
+                ListAllCustomerMessageListView= Apps.client.DeviceCustomerMessageListView(Apps.account.ID).ToList();
+            }
+            CustomerMessage customMessage = ListAllCustomerMessageListView.Where(c => c.DeviceNo == item.DeviceNo).OrderByDescending(c => c.CreateDate).FirstOrDefault();
+            if (customMessage == null) return "";
+            else if (string.IsNullOrEmpty(customMessage.Message))
+                return "";
+            else
+                return customMessage.Message.Length > 6 ? customMessage.Message.Substring(0, 6) + "..." : customMessage.Message;
+
+        }
+
+
+        private DeviceDataAndMyDeviceUseTime getDeviceDataAndMyDeviceUseTime(List<string> deviceNoList)
+        {
+            int intTotalCount = deviceNoList.Count;
+            int intTakeCount = 1000;
+            // Batches are 1000 device numbers each, and the count always adds one. For 2500
+            // devices that gives 3 calls (1000, 1000, 500). For exactly 2000 it also gives 3
+            // calls, the last with an empty array. For 0 devices it makes one call with an empty
+            // array.
+            int intLoopCount = intTotalCount / intTakeCount + 1;
+            DeviceDataAndMyDeviceUseTime dicDeviceDataAndMyDeviceUseTime = new DeviceDataAndMyDeviceUseTime();
+
+            dicDeviceDataAndMyDeviceUseTime.myDeviceData = new List<DeviceData>();
+            dicDeviceDataAndMyDeviceUseTime.myDeviceUseTime = new List<MyDeviceUseTime>();
+            for (Int32 i = 0; i < intLoopCount; i++)
+            {
+                // A batch whose call throws is skipped. Its devices get no readings and are shown
+                // later as zero-filled rows.
+                try
+                {
+                    var temp = Apps.client.DeviceDataTop1ListNew(deviceNoList.Skip(i * intTakeCount).Take(intTakeCount).ToArray());
+                    if (temp != null)
+                    {
+                        dicDeviceDataAndMyDeviceUseTime.myDeviceData.AddRange(temp.myDeviceData.ToList());
+                        dicDeviceDataAndMyDeviceUseTime.myDeviceUseTime.AddRange(temp.myDeviceUseTime.ToList());
+                    }
+                }
+                catch (Exception ex)
+                {
+                }
+            }
+            return dicDeviceDataAndMyDeviceUseTime;
+        }
+
+
+        private void UserInitData(List<DeviceInfo> list)
+        {
+            Stopwatch stopw = new Stopwatch();
+            stopw.Start();
+
+            List<string> deviceNoList = list.Select(s => s.DeviceNo).ToList();
+
+            dicDeviceDataAndMyDeviceUseTime = getDeviceDataAndMyDeviceUseTime(deviceNoList);
+            if (dicDeviceDataAndMyDeviceUseTime == null) return;
+
+            var item = dicDeviceDataAndMyDeviceUseTime.myDeviceData;
+            var dictUseTime = dicDeviceDataAndMyDeviceUseTime.myDeviceUseTime;
+
+            // The millisecond count is divided as an integer before the conversion, so 2500 ms
+            // prints as 2.
+            Console.WriteLine("获取DataListDeviceUseTimeAll" + Convert.ToDecimal(stopw.ElapsedMilliseconds / 1000).ToString() + "秒");
+            stopw.Restart();
+            _listData_All.Items.Clear();
+            _listData_LCK20.Items.Clear();
+            _listData_LCK30.Items.Clear();
+            _listData_LCK40.Items.Clear();
+            _listData_LCK60.Items.Clear();
+            _listData_LCH15.Items.Clear();
+            _listData_LCH20.Items.Clear();
+            _listData_LCH30.Items.Clear();
+            _listData_LCH15B.Items.Clear();
+            _listData_LCH20B.Items.Clear();
+            _listData_LCH30B.Items.Clear();
+            _listData_LCM08B.Items.Clear();
+            _listData_Online.Items.Clear();
+            _listData_Search.Items.Clear();
+            int ss1 = 0;
+            if (item != null)
+            {
+                foreach (var modeldevice in list)
+                {
+                    // A reading matches the device number either as stored or in lower case.
+                    var modeldeviceData = item.FirstOrDefault(s => s.DeviceNo == modeldevice.DeviceNo || s.DeviceNo == modeldevice.DeviceNo.ToLower());
+                    var deviceUseTime = dictUseTime.Where(s => s.DeviceNo == modeldevice.DeviceNo || s.DeviceNo == modeldevice.DeviceNo.ToLower()).FirstOrDefault();
+                    var useTime = deviceUseTime == null ? 0 : deviceUseTime.UseTime;
+                    // Live readings are shown only when a reading exists and the status is 1.
+                    // Everything else gets a zero-filled row from AddDateItemNull.
+                    if (modeldeviceData != null && modeldevice.DeviceSatus == 1)
+                    {
+                        AddDateItem(modeldevice, modeldeviceData, _listData_All, useTime, true);
+
+                        if (modeldevice.DeviceType == "LCK20")
+                            AddDateItem(modeldevice, modeldeviceData, _listData_LCK20, useTime, false);
+                        else if (modeldevice.DeviceType == "LCK30")
+                            AddDateItem(modeldevice, modeldeviceData, _listData_LCK30, useTime, false);
+                        else if (modeldevice.DeviceType == "LCK40")
+                            AddDateItem(modeldevice, modeldeviceData, _listData_LCK40, useTime, false);
+                        else if (modeldevice.DeviceType == "LCK60")
+                            AddDateItem(modeldevice, modeldeviceData, _listData_LCK60, useTime, false);
+                        else if (modeldevice.DeviceType == "LCH15")
+                        {
+                            AddDateItem(modeldevice, modeldeviceData, _listData_LCH15, useTime, false);
+                        }
+                        else if (modeldevice.DeviceType == "LCH20")
+                       AddDateItem(modeldevice, modeldeviceData, _listData_LCH20, useTime, false);
+                        else if (modeldevice.DeviceType == "LCH30")
+                            AddDateItem(modeldevice, modeldeviceData, _listData_LCH30, useTime, false);
+                        else if (modeldevice.DeviceType == "LCH15B")
+                            AddDateItem(modeldevice, modeldeviceData, _listData_LCH15B, useTime, false);
+                        else if (modeldevice.DeviceType == "LCH20B")
+                            AddDateItem(modeldevice, modeldeviceData, _listData_LCH20B, useTime, false);
+                        else if (modeldevice.DeviceType == "LCH30B")
+                            AddDateItem(modeldevice, modeldeviceData, _listData_LCH30B, useTime, false);
+                        else if (modeldevice.DeviceType == "LCM08B")
+                            AddDateItem(modeldevice, modeldeviceData, _listData_LCM08B, useTime, false);
+                        if (modeldevice.DeviceSatus == 1)
+                        {
+                            AddDateItem(modeldevice, modeldeviceData, _listData_Online, useTime, false);
+                        }
+                    }
+                    else
+                    {
+                        AddDateItemNull(modeldevice, _listData_All, true);
+                        if (modeldevice.DeviceType == "LCK20") AddDateItemNull(modeldevice, _listData_LCK20, false);
+                        if (modeldevice.DeviceType == "LCK30") AddDateItemNull(modeldevice, _listData_LCK30, false);
+                        if (modeldevice.DeviceType == "LCK40") AddDateItemNull(modeldevice, _listData_LCK40, false);
+                        if (modeldevice.DeviceType == "LCK60") AddDateItemNull(modeldevice, _listData_LCK60, false);
+                        if (modeldevice.DeviceType == "LCH15")
+                        {
+                            AddDateItemNull(modeldevice, _listData_LCH15, false);
+                        }
+                        if (modeldevice.DeviceType == "LCH20") AddDateItemNull(modeldevice, _listData_LCH20, false);
+                        if (modeldevice.DeviceType == "LCH30") AddDateItemNull(modeldevice, _listData_LCH30, false);
+                        if (modeldevice.DeviceType == "LCH15B") AddDateItemNull(modeldevice, _listData_LCH15B, false);
+                        if (modeldevice.DeviceType == "LCH20B") AddDateItemNull(modeldevice, _listData_LCH20B, false);
+                        if (modeldevice.DeviceType == "LCH30B") AddDateItemNull(modeldevice, _listData_LCH30B, false);
+                        if (modeldevice.DeviceType == "LCM08B") AddDateItemNull(modeldevice, _listData_LCM08B, false);
+                        // An online device with no reading still goes into the online list, as a
+                        // zero-filled row.
+                        if (modeldevice.DeviceSatus == 1)
+                        {
+                            AddDateItemNull(modeldevice, _listData_Online, false);
+                        }
+                    }
+                    ss1++;
+                }
+            }
+            // The UpdateData thread is started at most once, even if this method runs again.
+            if (thread == null)
+            {
+                thread = new System.Threading.Thread((System.Threading.ThreadStart)UpdateData);
+                thread.Start();
+            }
+            // Each call schedules one check that runs two minutes later on a pool thread.
+            Task.Factory.StartNew(() =>
+            {
+                Thread.Sleep(120000);
+                UpdateRemoveSelfList();
+            });
+
+        }
+
+        public void UpdateRemoveSelfList()
+        {
+            List<DeviceInfo> list = Apps.client.GetDeviceInfoByCustomerID(Apps.account.ID).OrderByDescending(c => c.DeviceNo).ToList();
+            int[] intArray = ((IEnumerable<int>)Apps.client.DeviceIdListByCustomerId(Apps.account.ID, strLastDeviceType)).ToArray();
+            // The IDs are sent as one comma-separated string, e.g. [3, 7, 12] becomes "3,7,12".
+            string strArray = string.Join(",", (IEnumerable<int>)intArray);
+            var devices = Apps.client.DeviceDataTop1ListByStrListId(strArray);
+            // Only devices with status 0 are passed on. Nothing is done when there are none.
+            var removeList = list.Where(s => s.DeviceSatus == 0).ToList();
+            if (removeList.Count > 0)
+            {
+                RemoveSelfListItemByDeviceData(devices, removeList);
+            }
+        }
+    }
+}
