@@ -333,16 +333,14 @@ namespace MiriDor
                 {
                     foreach (Tuple<DeviceInfo, DeviceData> t1 in tList)
                     {
+                        MyDeviceUseTime MyDeviceUseTimeData = dicDeviceDataAndMyDeviceUseTime.myDeviceUseTime.FirstOrDefault(s => s.DeviceNo == t1.Item1.DeviceNo);
                         switch (t1.Item1.DeviceType)
                         {
                             // LCK models go through CheckLCKDataItemAdd, LCH models through
                             // CheckLCHDataItemAdd, and LCM08B through CheckLCMDataItemAdd. Each
                             // also receives the whole DataList.
                             case "LCK20":
-                                // MyDeviceUseTimeData here is not the local declared inside the
-                                // loop above, which is out of scope at this point. It binds to a
-                                // class member, so every new entry in this batch gets that
-                                // member's UseTime / 60.
+                                // Each new device gets its own UseTime / 60, looked up above.
                                 CheckLCKDataItemAdd(_listData_LCK20, t1.Item2, t1.Item1, DataList, (MyDeviceUseTimeData.UseTime / 60).ToString());
                                 break;
                             case "LCK30":
@@ -379,6 +377,16 @@ namespace MiriDor
                     }
                 }
             }));
+        }
+
+        /// <summary>
+        /// 用新数据原位刷新列表中该设备的行
+        /// </summary>
+        private void updateListBoxItem(ListBox listBox, DeviceData data, DeviceInfo deviceInfo, string useTime)
+        {
+            int index = getOnlineIndex(listBox, deviceInfo.DeviceNo);
+            if (index >= 0)
+                listBox.Items[index] = getDataItemByDeviceData(data, new DataItem(), deviceInfo, Convert.ToInt32(useTime));
         }
 
         /// <summary>

@@ -290,6 +290,26 @@ namespace MiriDor
             }
         }
 
+        /// <summary>
+        /// 新上线的设备：加入在线列表，并刷新其型号列表中的行
+        /// </summary>
+        private void CheckLCKDataItemAdd(ListBox listBox, LCService.DeviceData data, LCService.DeviceInfo deviceInfo, LCService.DeviceData[] DataList, string useTime)
+        {
+            List<LCService.DeviceInfo> newOnline = new List<LCService.DeviceInfo> { deviceInfo };
+            AddOnlineList(newOnline, DataList);
+            AddRealList(newOnline, DataList);
+        }
+
+        private void CheckLCHDataItemAdd(ListBox listBox, LCService.DeviceData data, LCService.DeviceInfo deviceInfo, LCService.DeviceData[] DataList, string useTime)
+        {
+            CheckLCKDataItemAdd(listBox, data, deviceInfo, DataList, useTime);
+        }
+
+        private void CheckLCMDataItemAdd(ListBox listBox, LCService.DeviceData data, LCService.DeviceInfo deviceInfo, LCService.DeviceData[] DataList, string useTime)
+        {
+            CheckLCKDataItemAdd(listBox, data, deviceInfo, DataList, useTime);
+        }
+
         #endregion
     }
 }

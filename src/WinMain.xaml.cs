@@ -50,7 +50,7 @@ namespace MiriDor
             LoadErrorLogAndMessageTaskFirst();
             // This local variable is separate from the field thread, which UserInitData uses for
             // UpdateData.
-            Thread thread = new Thread(UserInitDataByNeedFlasshDeviceNo);
+            Thread thread = new Thread(FlashDeviceRefreshLoop);
             thread.Start();
             SearchTextInput.Text = "";
             strThisDevicePic = AppDomain.CurrentDomain.BaseDirectory + @"Resources\Images\LCH15_Online.png";
@@ -94,7 +94,21 @@ namespace MiriDor
             }
         }
 
-        private void AddDateItem(DeviceInfo deviceInfo, DeviceData data, ListBox List, int intDeviceUseTime, Boolean IsAll)
+        /// <summary>
+        /// Removes the device's rows from this list only; the device stays on the service.
+        /// </summary>
+        private void DeleteDataItem(ListBox Templistbox, DataItem dataItem)
+        {
+            object[] item = new object[Templistbox.Items.Count];
+            Templistbox.Items.CopyTo(item, 0);
+            foreach (DataItem di in item)
+            {
+                if (di.DeviceNo == dataItem.DeviceNo)
+                    Templistbox.Items.Remove(di);
+            }
+        }
+
+        private void AddDateItem(DeviceInfo deviceInfo, DeviceData data, ListBox List, int intDeviceUseTime, Boolean IsAll = false)
         {
             DataItem item = new DataItem();
             item.DeviceGlassType = deviceInfo.DeviceGlassType ?? 0;
@@ -225,7 +239,7 @@ namespace MiriDor
             else
                 List.Items.Add(item);
         }
-        private void AddDateItemNull(DeviceInfo temp, ListBox List, Boolean IsAll)
+        private void AddDateItemNull(DeviceInfo temp, ListBox List, Boolean IsAll = false)
         {
             DataItem item = new DataItem();
 
