@@ -378,7 +378,7 @@ namespace MiriDor.Control
             {
                 if (value)
                 {
-                    Uri uriOn = new Uri(AppDomain.CurrentDomain.BaseDirectory + "/Resources/Images/bgItem_LC200_1"+ strImg + ".png", UriKind.Relative);
+                    Uri uriOn = new Uri(AppDomain.CurrentDomain.BaseDirectory + "/Resources/Images/bgItem_LC200_1"+ strImg + ".png", UriKind.Absolute);
                     BitmapImage bitmapOn = new BitmapImage(uriOn);
                     this.Background = new ImageBrush(bitmapOn);
                     // The green fill runs after the background is set. It only turns gray text
@@ -387,7 +387,7 @@ namespace MiriDor.Control
                 }
                 else
                 {
-                    Uri uriOn = new Uri(AppDomain.CurrentDomain.BaseDirectory + "/Resources/Images/bgItem_LC200_0" + strImg + ".png", UriKind.Relative);
+                    Uri uriOn = new Uri(AppDomain.CurrentDomain.BaseDirectory + "/Resources/Images/bgItem_LC200_0" + strImg + ".png", UriKind.Absolute);
                     BitmapImage bitmapOn = new BitmapImage(uriOn);
                     this.Background = new ImageBrush(bitmapOn);
                     // Graying overwrites the Foreground of the six temperature and SanGuang
@@ -400,14 +400,14 @@ namespace MiriDor.Control
             {
                 if (value)
                 {
-                    Uri uriOn = new Uri(AppDomain.CurrentDomain.BaseDirectory + "/Resources/Images/bgItem_LC300_1" + strImg + ".png", UriKind.Relative);
+                    Uri uriOn = new Uri(AppDomain.CurrentDomain.BaseDirectory + "/Resources/Images/bgItem_LC300_1" + strImg + ".png", UriKind.Absolute);
                     BitmapImage bitmapOn = new BitmapImage(uriOn);
                     this.Background = new ImageBrush(bitmapOn);
                     fillGreenRowByDeviceType();
                 }
                 else
                 {
-                    Uri uriOn = new Uri(AppDomain.CurrentDomain.BaseDirectory + "/Resources/Images/bgItem_LC300_0" + strImg + ".png", UriKind.Relative);
+                    Uri uriOn = new Uri(AppDomain.CurrentDomain.BaseDirectory + "/Resources/Images/bgItem_LC300_0" + strImg + ".png", UriKind.Absolute);
                     BitmapImage bitmapOn = new BitmapImage(uriOn);
                     this.Background = new ImageBrush(bitmapOn);
                     fillGrayRowByDeviceType();
@@ -417,14 +417,14 @@ namespace MiriDor.Control
             {
                 if (value)
                 {
-                    Uri uriOn = new Uri(AppDomain.CurrentDomain.BaseDirectory + "/Resources/Images/bgItem_LC400_1" + strImg + ".png", UriKind.Relative);
+                    Uri uriOn = new Uri(AppDomain.CurrentDomain.BaseDirectory + "/Resources/Images/bgItem_LC400_1" + strImg + ".png", UriKind.Absolute);
                     BitmapImage bitmapOn = new BitmapImage(uriOn);
                     this.Background = new ImageBrush(bitmapOn);
                     fillGreenRowByDeviceType();
                 }
                 else
                 {
-                    Uri uriOn = new Uri(AppDomain.CurrentDomain.BaseDirectory + "/Resources/Images/bgItem_LC400_0" + strImg + ".png", UriKind.Relative);
+                    Uri uriOn = new Uri(AppDomain.CurrentDomain.BaseDirectory + "/Resources/Images/bgItem_LC400_0" + strImg + ".png", UriKind.Absolute);
                     BitmapImage bitmapOn = new BitmapImage(uriOn);
                     this.Background = new ImageBrush(bitmapOn);
                     fillGrayRowByDeviceType();
@@ -434,14 +434,14 @@ namespace MiriDor.Control
             {
                 if (value)
                 {
-                    Uri uriOn = new Uri(AppDomain.CurrentDomain.BaseDirectory + "/Resources/Images/bgItem_LCK60_1" + strImg + ".png", UriKind.Relative);
+                    Uri uriOn = new Uri(AppDomain.CurrentDomain.BaseDirectory + "/Resources/Images/bgItem_LCK60_1" + strImg + ".png", UriKind.Absolute);
                     BitmapImage bitmapOn = new BitmapImage(uriOn);
                     this.Background = new ImageBrush(bitmapOn);
                     fillGreenRowByDeviceType();
                 }
                 else
                 {
-                    Uri uriOn = new Uri(AppDomain.CurrentDomain.BaseDirectory + "/Resources/Images/bgItem_LCK60_0" + strImg + ".png", UriKind.Relative);
+                    Uri uriOn = new Uri(AppDomain.CurrentDomain.BaseDirectory + "/Resources/Images/bgItem_LCK60_0" + strImg + ".png", UriKind.Absolute);
                     BitmapImage bitmapOn = new BitmapImage(uriOn);
                     this.Background = new ImageBrush(bitmapOn);
                     fillGrayRowByDeviceType();
@@ -451,14 +451,14 @@ namespace MiriDor.Control
             {
                 if (value)
                 {
-                    Uri uriOn = new Uri(AppDomain.CurrentDomain.BaseDirectory + "/Resources/Images/bgItem_LC150_1" + strImg + ".png", UriKind.Relative);
+                    Uri uriOn = new Uri(AppDomain.CurrentDomain.BaseDirectory + "/Resources/Images/bgItem_LC150_1" + strImg + ".png", UriKind.Absolute);
                     BitmapImage bitmapOn = new BitmapImage(uriOn);
                     this.Background = new ImageBrush(bitmapOn);
                     fillGreenRowByDeviceType();
                 }
                 else
                 {
-                    Uri uriOff = new Uri(AppDomain.CurrentDomain.BaseDirectory + "/Resources/Images/bgItem_LC150_0" + strImg + ".png", UriKind.Relative);
+                    Uri uriOff = new Uri(AppDomain.CurrentDomain.BaseDirectory + "/Resources/Images/bgItem_LC150_0" + strImg + ".png", UriKind.Absolute);
                     BitmapImage bitmapOff = new BitmapImage(uriOff);
                     this.Background = new ImageBrush(bitmapOff);
                     fillGrayRowByDeviceType();
@@ -468,14 +468,14 @@ namespace MiriDor.Control
             {
                 if (value)
                 {
-                    Uri uriOn = new Uri(AppDomain.CurrentDomain.BaseDirectory + "/Resources/Images/bgItem_LCH20_1" + strImg + ".png", UriKind.Relative);
+                    Uri uriOn = new Uri(AppDomain.CurrentDomain.BaseDirectory + "/Resources/Images/bgItem_LCH20_1" + strImg + ".png", UriKind.Absolute);
                     BitmapImage bitmapOn = new BitmapImage(uriOn);
                     this.Background = new ImageBrush(bitmapOn);
                     fillGreenRowByDeviceType();
                 }
                 else
                 {
-                    Uri uriOn = new Uri(AppDomain.CurrentDomain.BaseDirectory + "/Resources/Images/bgItem_LCH20_0" + strImg + ".png", UriKind.Relative);
+                    Uri uriOn = new Uri(AppDomain.CurrentDomain.BaseDirectory + "/Resources/Images/bgItem_LCH20_0" + strImg + ".png", UriKind.Absolute);
                     BitmapImage bitmapOn = new BitmapImage(uriOn);
                     this.Background = new ImageBrush(bitmapOn);
                     fillGrayRowByDeviceType();
@@ -485,14 +485,14 @@ namespace MiriDor.Control
             {
                 if (value)
                 {
-                    Uri uriOn = new Uri(AppDomain.CurrentDomain.BaseDirectory + "/Resources/Images/bgItem_LCH30_1" + strImg + ".png", UriKind.Relative);
+                    Uri uriOn = new Uri(AppDomain.CurrentDomain.BaseDirectory + "/Resources/Images/bgItem_LCH30_1" + strImg + ".png", UriKind.Absolute);
                     BitmapImage bitmapOn = new BitmapImage(uriOn);
                     this.Background = new ImageBrush(bitmapOn);
                     fillGreenRowByDeviceType();
                 }
                 else
                 {
-                    Uri uriOn = new Uri(AppDomain.CurrentDomain.BaseDirectory + "/Resources/Images/bgItem_LCH30_0" + strImg + ".png", UriKind.Relative);
+                    Uri uriOn = new Uri(AppDomain.CurrentDomain.BaseDirectory + "/Resources/Images/bgItem_LCH30_0" + strImg + ".png", UriKind.Absolute);
                     BitmapImage bitmapOn = new BitmapImage(uriOn);
                     this.Background = new ImageBrush(bitmapOn);
                     fillGrayRowByDeviceType();
@@ -502,14 +502,14 @@ namespace MiriDor.Control
             {
                 if (value)
                 {
-                    Uri uriOn = new Uri(AppDomain.CurrentDomain.BaseDirectory + "/Resources/Images/bgItem_LCH15B_1" + strImg + ".png", UriKind.Relative);
+                    Uri uriOn = new Uri(AppDomain.CurrentDomain.BaseDirectory + "/Resources/Images/bgItem_LCH15B_1" + strImg + ".png", UriKind.Absolute);
                     BitmapImage bitmapOn = new BitmapImage(uriOn);
                     this.Background = new ImageBrush(bitmapOn);
                     fillGreenRowByDeviceType();
                 }
                 else
                 {
-                    Uri uriOn = new Uri(AppDomain.CurrentDomain.BaseDirectory + "/Resources/Images/bgItem_LCH15B_0" + strImg + ".png", UriKind.Relative);
+                    Uri uriOn = new Uri(AppDomain.CurrentDomain.BaseDirectory + "/Resources/Images/bgItem_LCH15B_0" + strImg + ".png", UriKind.Absolute);
                     BitmapImage bitmapOn = new BitmapImage(uriOn);
                     this.Background = new ImageBrush(bitmapOn);
                     fillGrayRowByDeviceType();
@@ -519,14 +519,14 @@ namespace MiriDor.Control
             {
                 if (value)
                 {
-                    Uri uriOn = new Uri(AppDomain.CurrentDomain.BaseDirectory + "/Resources/Images/bgItem_LCH20B_1" + strImg + ".png", UriKind.Relative);
+                    Uri uriOn = new Uri(AppDomain.CurrentDomain.BaseDirectory + "/Resources/Images/bgItem_LCH20B_1" + strImg + ".png", UriKind.Absolute);
                     BitmapImage bitmapOn = new BitmapImage(uriOn);
                     this.Background = new ImageBrush(bitmapOn);
                     fillGreenRowByDeviceType();
                 }
                 else
                 {
-                    Uri uriOn = new Uri(AppDomain.CurrentDomain.BaseDirectory + "/Resources/Images/bgItem_LCH20B_0" + strImg + ".png", UriKind.Relative);
+                    Uri uriOn = new Uri(AppDomain.CurrentDomain.BaseDirectory + "/Resources/Images/bgItem_LCH20B_0" + strImg + ".png", UriKind.Absolute);
                     BitmapImage bitmapOn = new BitmapImage(uriOn);
                     this.Background = new ImageBrush(bitmapOn);
                     fillGrayRowByDeviceType();
@@ -536,14 +536,14 @@ namespace MiriDor.Control
             {
                 if (value)
                 {
-                    Uri uriOn = new Uri(AppDomain.CurrentDomain.BaseDirectory + "/Resources/Images/bgItem_LCH30B_1" + strImg + ".png", UriKind.Relative);
+                    Uri uriOn = new Uri(AppDomain.CurrentDomain.BaseDirectory + "/Resources/Images/bgItem_LCH30B_1" + strImg + ".png", UriKind.Absolute);
                     BitmapImage bitmapOn = new BitmapImage(uriOn);
                     this.Background = new ImageBrush(bitmapOn);
                     fillGreenRowByDeviceType();
                 }
                 else
                 {
-                    Uri uriOn = new Uri(AppDomain.CurrentDomain.BaseDirectory + "/Resources/Images/bgItem_LCH30B_0" + strImg + ".png", UriKind.Relative);
+                    Uri uriOn = new Uri(AppDomain.CurrentDomain.BaseDirectory + "/Resources/Images/bgItem_LCH30B_0" + strImg + ".png", UriKind.Absolute);
                     BitmapImage bitmapOn = new BitmapImage(uriOn);
                     this.Background = new ImageBrush(bitmapOn);
                     fillGrayRowByDeviceType();
@@ -553,14 +553,14 @@ namespace MiriDor.Control
             {
                 if (value)
                 {
-                    Uri uriOn = new Uri(AppDomain.CurrentDomain.BaseDirectory + "/Resources/Images/bgItem_LCM08B_1" + strImg + ".png", UriKind.Relative);
+                    Uri uriOn = new Uri(AppDomain.CurrentDomain.BaseDirectory + "/Resources/Images/bgItem_LCM08B_1" + strImg + ".png", UriKind.Absolute);
                     BitmapImage bitmapOn = new BitmapImage(uriOn);
                     this.Background = new ImageBrush(bitmapOn);
                     fillGreenRowByDeviceType();
                 }
                 else
                 {
-                    Uri uriOn = new Uri(AppDomain.CurrentDomain.BaseDirectory + "/Resources/Images/bgItem_LCM08B_0" + strImg + ".png", UriKind.Relative);
+                    Uri uriOn = new Uri(AppDomain.CurrentDomain.BaseDirectory + "/Resources/Images/bgItem_LCM08B_0" + strImg + ".png", UriKind.Absolute);
                     BitmapImage bitmapOn = new BitmapImage(uriOn);
                     this.Background = new ImageBrush(bitmapOn);
                     fillGrayRowByDeviceType();
@@ -1020,77 +1020,77 @@ namespace MiriDor.Control
             {
                 // This path never uses the "_S" variant, so the matching row loses its marked
                 // background here.
-                Uri uriOff = new Uri(AppDomain.CurrentDomain.BaseDirectory + "/Resources/Images/bgItem_LC200_0.png", UriKind.Relative);
+                Uri uriOff = new Uri(AppDomain.CurrentDomain.BaseDirectory + "/Resources/Images/bgItem_LC200_0.png", UriKind.Absolute);
                 BitmapImage bitmapOff = new BitmapImage(uriOff);
                 this.Background = new ImageBrush(bitmapOff);
                 fillGrayRowByDeviceType();
             }
             else if (this.DeviceType == "LCK30")
             {
-                Uri uriOff = new Uri(AppDomain.CurrentDomain.BaseDirectory + "/Resources/Images/bgItem_LC300_0.png", UriKind.Relative);
+                Uri uriOff = new Uri(AppDomain.CurrentDomain.BaseDirectory + "/Resources/Images/bgItem_LC300_0.png", UriKind.Absolute);
                 BitmapImage bitmapOff = new BitmapImage(uriOff);
                 this.Background = new ImageBrush(bitmapOff);
                 fillGrayRowByDeviceType();
             }
             else if (this.DeviceType == "LCK40")
             {
-                Uri uriOff = new Uri(AppDomain.CurrentDomain.BaseDirectory + "/Resources/Images/bgItem_LC400_0.png", UriKind.Relative);
+                Uri uriOff = new Uri(AppDomain.CurrentDomain.BaseDirectory + "/Resources/Images/bgItem_LC400_0.png", UriKind.Absolute);
                 BitmapImage bitmapOff = new BitmapImage(uriOff);
                 this.Background = new ImageBrush(bitmapOff);
                 fillGrayRowByDeviceType();
             }
             else if (this.DeviceType == "LCK60")
             {
-                Uri uriOff = new Uri(AppDomain.CurrentDomain.BaseDirectory + "/Resources/Images/bgItem_LCK60_0.png", UriKind.Relative);
+                Uri uriOff = new Uri(AppDomain.CurrentDomain.BaseDirectory + "/Resources/Images/bgItem_LCK60_0.png", UriKind.Absolute);
                 BitmapImage bitmapOff = new BitmapImage(uriOff);
                 this.Background = new ImageBrush(bitmapOff);
                 fillGrayRowByDeviceType();
             }
             else if (this.DeviceType == "LCH15")
             {
-                Uri uriOff = new Uri(AppDomain.CurrentDomain.BaseDirectory + "/Resources/Images/bgItem_LC150_0.png", UriKind.Relative);
+                Uri uriOff = new Uri(AppDomain.CurrentDomain.BaseDirectory + "/Resources/Images/bgItem_LC150_0.png", UriKind.Absolute);
                 BitmapImage bitmapOff = new BitmapImage(uriOff);
                 this.Background = new ImageBrush(bitmapOff);
                 fillGrayRowByDeviceType();
             }
             else if (this.DeviceType == "LCH20")
             {
-                Uri uriOff = new Uri(AppDomain.CurrentDomain.BaseDirectory + "/Resources/Images/bgItem_LCH20_0.png", UriKind.Relative);
+                Uri uriOff = new Uri(AppDomain.CurrentDomain.BaseDirectory + "/Resources/Images/bgItem_LCH20_0.png", UriKind.Absolute);
                 BitmapImage bitmapOff = new BitmapImage(uriOff);
                 this.Background = new ImageBrush(bitmapOff);
                 fillGrayRowByDeviceType();
             }
             else if (this.DeviceType == "LCH30")
             {
-                Uri uriOff = new Uri(AppDomain.CurrentDomain.BaseDirectory + "/Resources/Images/bgItem_LCH30_0.png", UriKind.Relative);
+                Uri uriOff = new Uri(AppDomain.CurrentDomain.BaseDirectory + "/Resources/Images/bgItem_LCH30_0.png", UriKind.Absolute);
                 BitmapImage bitmapOff = new BitmapImage(uriOff);
                 this.Background = new ImageBrush(bitmapOff);
                 fillGrayRowByDeviceType();
             }
             else if (this.DeviceType == "LCH15B")
             {
-                Uri uriOff = new Uri(AppDomain.CurrentDomain.BaseDirectory + "/Resources/Images/bgItem_LCH15B_0.png", UriKind.Relative);
+                Uri uriOff = new Uri(AppDomain.CurrentDomain.BaseDirectory + "/Resources/Images/bgItem_LCH15B_0.png", UriKind.Absolute);
                 BitmapImage bitmapOff = new BitmapImage(uriOff);
                 this.Background = new ImageBrush(bitmapOff);
                 fillGrayRowByDeviceType();
             }
             else if (this.DeviceType == "LCH20B")
             {
-                Uri uriOff = new Uri(AppDomain.CurrentDomain.BaseDirectory + "/Resources/Images/bgItem_LCH20B_0.png", UriKind.Relative);
+                Uri uriOff = new Uri(AppDomain.CurrentDomain.BaseDirectory + "/Resources/Images/bgItem_LCH20B_0.png", UriKind.Absolute);
                 BitmapImage bitmapOff = new BitmapImage(uriOff);
                 this.Background = new ImageBrush(bitmapOff);
                 fillGrayRowByDeviceType();
             }
             else if (this.DeviceType == "LCH30B")
             {
-                Uri uriOff = new Uri(AppDomain.CurrentDomain.BaseDirectory + "/Resources/Images/bgItem_LCH30B_0.png", UriKind.Relative);
+                Uri uriOff = new Uri(AppDomain.CurrentDomain.BaseDirectory + "/Resources/Images/bgItem_LCH30B_0.png", UriKind.Absolute);
                 BitmapImage bitmapOff = new BitmapImage(uriOff);
                 this.Background = new ImageBrush(bitmapOff);
                 fillGrayRowByDeviceType();
             }
             else if (this.DeviceType == "LCM08B")
             {
-                Uri uriOff = new Uri(AppDomain.CurrentDomain.BaseDirectory + "/Resources/Images/bgItem_LCM08B_0.png", UriKind.Relative);
+                Uri uriOff = new Uri(AppDomain.CurrentDomain.BaseDirectory + "/Resources/Images/bgItem_LCM08B_0.png", UriKind.Absolute);
                 BitmapImage bitmapOff = new BitmapImage(uriOff);
                 this.Background = new ImageBrush(bitmapOff);
                 fillGrayRowByDeviceType();
