@@ -44,6 +44,7 @@ namespace MiriDor
             // Example: device "ABC123" of model "LCK20" with no matching glass type shows
             // "当前设备:ABC123  LCK20", with two spaces before the model.
             tb_selectDeviceNo.Text = "当前设备:" + item.DeviceNo + "  " + DeviceGlassType;
+            lb_viewData.ToolTip = item.DeviceNo;
             if (item.IsOnline)
             {
                 tb_online.Text = "在线";
@@ -463,6 +464,7 @@ namespace MiriDor
         {
             this.Dispatcher.Invoke(new Action(() =>
             {
+                RefreshSearchItem();
             }));
         }
 
