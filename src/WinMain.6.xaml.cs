@@ -16,6 +16,8 @@ namespace MiriDor
         {
             while (true)
             {
+                // Checks for a flagged device once a second rather than flooding the UI thread.
+                await System.Threading.Tasks.Task.Delay(1000);
                 try
                 {
                     // The whole body, service calls included, runs on the UI thread, because the
