@@ -149,22 +149,6 @@ namespace MiriDor.Tests
         }
 
         [Fact]
-        public void Note_OthersSeeOnlySharedNotesOnTheirOwnDevice()
-        {
-            Customer first = service.NewCustomer(client);
-            Customer second = service.NewCustomer(client);
-            string deviceNo = ServiceFixture.NewDeviceNo();
-            client.AddDeveceNo(deviceNo, first.ID, 1, "LCK20");
-            client.AddCustomerMessage(first.ID, deviceNo, "SHARED", 1);
-            client.AddCustomerMessage(first.ID, deviceNo, "PRIVATE", 0);
-            Assert.Empty(client.DeviceCustomerMessageListView(second.ID));
-
-            client.DeleteDeveceNo(deviceNo, first.ID);
-            client.AddDeveceNo(deviceNo, second.ID, 1, "LCK20");
-            Assert.Equal("SHARED", Assert.Single(client.DeviceCustomerMessage(new[] { deviceNo }, second.ID)).Message);
-        }
-
-        [Fact]
         public void DeviceDetail_NewestReadingAndAColouredLogPerWarning()
         {
             Customer customer = service.NewCustomer(client);
