@@ -228,12 +228,11 @@ namespace MiriDor
                     // A result of -1 means the device is not in _listData_Online yet.
                     int indexLine = getOnlineIndex(_listData_Online, deviceInfo.DeviceNo, out bool IsOnline);
                     MyDeviceUseTime MyDeviceUseTimeData = new MyDeviceUseTime();
-                    // A fresh MyDeviceUseTime is the fallback only when the dictionary or its list
-                    // is null. When the list exists but has no entry for this device,
-                    // FirstOrDefault replaces it with null.
+                    // A fresh MyDeviceUseTime (use time 0) is the fallback when the dictionary or
+                    // its list is null, or when the list has no entry for this device.
                     if (dicDeviceDataAndMyDeviceUseTime != null)
                         if (dicDeviceDataAndMyDeviceUseTime.myDeviceUseTime != null)
-                            MyDeviceUseTimeData = dicDeviceDataAndMyDeviceUseTime.myDeviceUseTime.FirstOrDefault(s => s.DeviceNo == deviceInfo.DeviceNo);
+                            MyDeviceUseTimeData = dicDeviceDataAndMyDeviceUseTime.myDeviceUseTime.FirstOrDefault(s => s.DeviceNo == deviceInfo.DeviceNo) ?? MyDeviceUseTimeData;
                     //新的数据，有可能设备是新上线
                     if (indexLine == -1)
                     {
@@ -334,7 +333,7 @@ namespace MiriDor
                 {
                     foreach (Tuple<DeviceInfo, DeviceData> t1 in tList)
                     {
-                        MyDeviceUseTime MyDeviceUseTimeData = dicDeviceDataAndMyDeviceUseTime.myDeviceUseTime.FirstOrDefault(s => s.DeviceNo == t1.Item1.DeviceNo);
+                        MyDeviceUseTime MyDeviceUseTimeData = dicDeviceDataAndMyDeviceUseTime?.myDeviceUseTime?.FirstOrDefault(s => s.DeviceNo == t1.Item1.DeviceNo) ?? new MyDeviceUseTime();
                         switch (t1.Item1.DeviceType)
                         {
                             // LCK models go through CheckLCKDataItemAdd, LCH models through
