@@ -35,10 +35,9 @@ namespace MiriDor
                         LCService.DeviceInfo dd = di.Where(s => s.DeviceNo == tempNeedFlasshDeviceNo).FirstOrDefault();
 
                         string[] DeviceNoArray = new string[] { tempNeedFlasshDeviceNo };
-                        // This replaces the shared cache with data for this one device.
-                        // AddOnlineList and AddRealList fetch again only when the field is null,
-                        // so they will reuse this result.
-                        dicDeviceDataAndMyDeviceUseTime = getDeviceDataAndMyDeviceUseTime(DeviceNoArray.ToList());
+                        // This one device's data goes to a local of the same name, so the shared
+                        // cache of every device's use time stays whole.
+                        DeviceDataAndMyDeviceUseTime dicDeviceDataAndMyDeviceUseTime = getDeviceDataAndMyDeviceUseTime(DeviceNoArray.ToList());
                         if (dicDeviceDataAndMyDeviceUseTime == null) return;
                         List<LCService.DeviceData> DataList = dicDeviceDataAndMyDeviceUseTime.myDeviceData;
                         List<LCService.MyDeviceUseTime> myDeviceUseTime = dicDeviceDataAndMyDeviceUseTime.myDeviceUseTime;
