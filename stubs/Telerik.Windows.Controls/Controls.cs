@@ -94,6 +94,15 @@ namespace Telerik.Windows.Controls
                 "<Button Content='取消' IsCancel='True' MinWidth='70' Margin='5,0'/>" +
                 "</StackPanel><ContentPresenter/></DockPanel></ControlTemplate>");
         }
+
+        /// <summary>
+        /// The type name, ": " and the text typed into a TextBox content (the content's own text
+        /// otherwise), which is what a Closed handler reads back from the dialog.
+        /// </summary>
+        public override string ToString()
+        {
+            return GetType().FullName + ": " + (Content is TextBox box ? box.Text : Content?.ToString());
+        }
     }
 
     public class DialogParameters
