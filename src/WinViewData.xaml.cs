@@ -19,13 +19,15 @@ namespace MiriDor
         string deviceNod;
         /// <summary>
         /// The timer is created before InitializeComponent but started only after the first load.
-        /// The data therefore appears at once and then refreshes every 3 seconds.
+        /// The data therefore appears at once and then refreshes every 3 seconds until the window
+        /// closes.
         /// </summary>
         public WinViewData(string DeviceNo)
         {
             dispatcherTimer = new DispatcherTimer();
             dispatcherTimer.Interval = new TimeSpan(0, 0, 3); //启动定时器（每隔3秒钟）
             dispatcherTimer.Tick += DispatcherTimer_Tick;
+            Closed += (sender, e) => dispatcherTimer.Stop();
             deviceNod = DeviceNo;
             InitializeComponent();
             UseLoad();
@@ -50,7 +52,18 @@ namespace MiriDor
         {
             // The log list is cleared and rebuilt on every call rather than appended to.
             error_List.Items.Clear();
-            var result = Apps.client.DeviceLog(new string[] { deviceNod });
+            DeviceLog[] result;
+            try
+            {
+                result = Apps.client.DeviceLog(new string[] { deviceNod });
+            }
+            catch (Exception)
+            {
+                // As in UseLoad, a failed call is only written to debug output and the timer keeps
+                // running; the list stays empty until the next tick.
+                Debug.WriteLine("Failed to Load Message");
+                return;
+            }
             result.ToList().ForEach(temp =>
             {
                 TextBlock textBlock = new TextBlock();
