@@ -88,7 +88,7 @@ namespace MiriDor
 				// fields empty.
 				if (text.Length != 0 && text.Contains("|"))
 				{
-					string[] strAccount = text.Split('|');
+					string[] strAccount = text.Split(new[] { '|' }, 2);
 					tb_account.Text = strAccount[0];
 					tb_password.Password = strAccount[1];
 					cb_check.IsChecked = true;
