@@ -83,7 +83,7 @@ namespace MiriDor
         {
             string fileName = ConfigurationManager.AppSettings["OBTARAUpdateExe"];
             string str = AppDomain.CurrentDomain.BaseDirectory + fileName;
-            Process[] prs = Process.GetProcessesByName(str);
+            Process[] prs = Process.GetProcessesByName(Path.GetFileNameWithoutExtension(str));
             if (prs.Length == 0)
             {
                 WindowLoading windowLoading = new WindowLoading();
@@ -96,7 +96,7 @@ namespace MiriDor
         {
             string updateUrl = ConfigurationManager.AppSettings["UpdateUrl"].Length > 0 ? ConfigurationManager.AppSettings["UpdateUrl"] : "http://127.0.0.1:1111/LC300/";
 
-            WebClient client = new WebClient();
+            using WebClient client = new WebClient();
             string dowZipName = "MiriDor.zip";
             string uri = updateUrl + dowZipName;
             string basedir = AppDomain.CurrentDomain.BaseDirectory;
@@ -131,8 +131,9 @@ namespace MiriDor
                             }
 
                         }
-                        catch (Exception)
+                        catch (Exception ex)
                         {
+                            throw new IOException("解压更新文件失败：" + entry.FullName, ex);
                         }
                     }
                 }
@@ -143,7 +144,7 @@ namespace MiriDor
         {
             string updateUrl = ConfigurationManager.AppSettings["UpdateUrl"].Length > 0 ? ConfigurationManager.AppSettings["UpdateUrl"] : "http://127.0.0.1:1111/LC300/";
 
-            WebClient client = new WebClient();
+            using WebClient client = new WebClient();
             string dowZipName = "MiriDor.zip";
             string uri = updateUrl + dowZipName;
             string basedir = AppDomain.CurrentDomain.BaseDirectory;
@@ -163,8 +164,9 @@ namespace MiriDor
                                 entry.ExtractToFile(Path.Combine(basedir, entry.FullName), true);
                             }
                         }
-                        catch (Exception)
+                        catch (Exception ex)
                         {
+                            throw new IOException("解压更新文件失败：" + entry.FullName, ex);
                         }
                     }
                 }
