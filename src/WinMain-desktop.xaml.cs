@@ -230,10 +230,11 @@ namespace MiriDor
                         var deviceLogList = Apps.client.DeviceLog(new string[] { device }).ToList();
                         foreach (var deviceLog in deviceLogList)
                         {
-                            // Keys are the device number followed by the record ID, so device "A1"
-                            // with ID 7 gives "A17". Existing keys are skipped, so reloading adds
+                            // Keys are the device number, '|' and the record ID, so device "A1"
+                            // with ID 7 gives "A1|7". Existing keys are skipped, so reloading adds
                             // only new records and never overwrites.
-                            string sKey = device + deviceLog.ID.ToString();
+                            string sKey = device + "|" + deviceLog.ID.ToString();
+                            lock (ListAllLog)
                             if (!ListAllLog.ContainsKey(sKey))
                                 ListAllLog.Add(sKey, deviceLog);
                         }
@@ -244,7 +245,8 @@ namespace MiriDor
                         var deviceMessageList = Apps.client.DeviceCustomerMessage(new string[] { device }, Apps.account.ID).ToList();
                         foreach (var message in deviceMessageList)
                         {
-                            string sKey = device + message.Id.ToString();
+                            string sKey = device + "|" + message.Id.ToString();
+                            lock (ListAllCustomerMessage)
                             if (!ListAllCustomerMessage.ContainsKey(sKey))
                                 ListAllCustomerMessage.Add(sKey, message);
                         }
@@ -272,7 +274,8 @@ namespace MiriDor
                     {
                         // Log keys use the same device-number-plus-ID form as the first load, so
                         // records already loaded are not added twice.
-                        string sKey = DeviceNo + deviceLog.ID.ToString();
+                        string sKey = DeviceNo + "|" + deviceLog.ID.ToString();
+                        lock (ListAllLog)
                         if (!ListAllLog.ContainsKey(sKey))
                         {
                             if (!ListAllLog.ContainsKey(sKey))
@@ -308,11 +311,13 @@ namespace MiriDor
                     // Newest entries come first, ordered by CreateDate.
                     var bySortedDict = from objDict in ListAllLog orderby objDict.Value.CreateDate descending select objDict;
 
+                    // The lock keeps the background loads from adding while the list is read.
+                    lock (ListAllLog)
                     foreach (var deviceLog in bySortedDict.ToArray())
                     {
-                        // The entry's key must contain the device number. Keys are built as device
-                        // number plus ID.
-                        if (deviceLog.Key.IndexOf(deviceNo) == -1)
+                        // The entry's key must be this device's number, '|' and the entry's ID. With
+                        // no device chosen (an empty number) every entry is listed.
+                        if (deviceNo != "" && deviceLog.Key != deviceNo + "|" + deviceLog.Value.ID)
                             continue;
 
                         LCService.DeviceLog log = deviceLog.Value;
@@ -367,9 +372,10 @@ namespace MiriDor
                     message_List.Items.Clear();
                     // The messages are listed in dictionary enumeration order and are not sorted
                     // by date.
+                    lock (ListAllCustomerMessage)
                     foreach (var deviceMessage in ListAllCustomerMessage)
                     {
-                        if (deviceMessage.Key.IndexOf(deviceNo) == -1)
+                        if (deviceNo != "" && deviceMessage.Key != deviceNo + "|" + deviceMessage.Value.Id)
                             continue;
 
                         CustomerMessage log = deviceMessage.Value;
@@ -502,10 +508,10 @@ namespace MiriDor
                         // The online display is refreshed only for the item matching the selected
                         // device.
                         data1.ShowIsOnline(data1.IsOnline);
+                        if (data1.IsOnline)
+                            fillGreenLeftLabelByDeviceType();
+                        else fillGrayLeftLabelByDeviceType();
                     }
-                    if (data1.IsOnline)
-                        fillGreenLeftLabelByDeviceType();
-                    else fillGrayLeftLabelByDeviceType();
                 }
 
                 // The title status is updated from the clicked item itself, not from the list copy
