@@ -56,10 +56,10 @@ namespace MiriDor
                         // This assumes a tab is selected. With none, item is null and the pass
                         // ends in the catch.
                         Telerik.Windows.Controls.RadTabItem item = (Telerik.Windows.Controls.RadTabItem)tabMain.SelectedItem;
-                        // The header tests run in this order on purpose. Contains("LCH15") also
-                        // matches a header such as "LCH15B(3)", so each B model must be tested
-                        // before its plain model. The "在线设备" branch is reached only when no model
-                        // name matched.
+                        // The header tests run in this order on purpose. The "在线设备" header carries
+                        // the last model's prefix, such as "LCK30在线设备(4)", so it is tested before
+                        // any model name. Contains("LCH15") also matches a header such as
+                        // "LCH15B(3)", so each B model must be tested before its plain model.
                         if (item.Header.ToString().Contains("全部设备"))
                         {
                             // strLastDeviceType is a field, so it survives between passes. The
@@ -69,6 +69,17 @@ namespace MiriDor
                             strLastDeviceType = "ONLINE";
                             tab_Online.Header = "在线设备(" + _listData_Online.Items.Count.ToString() + ")";
                             tempListBox = _listData_All;
+                        }
+                        else if (item.Header.ToString().Contains("在线设备"))
+                        {
+                            // The online header keeps whatever prefix an earlier pass wrote before
+                            // "(". For example, "LCK30在线设备(4)" becomes "LCK30在线设备(6)" when the
+                            // list holds 6 items. The header must already contain "(", because
+                            // IndexOf returns -1 otherwise and Substring throws.
+                            String stronlineHeaderx = tab_Online.Header.ToString();
+                            int intlineHeader = stronlineHeaderx.IndexOf("(");
+                            tab_Online.Header = stronlineHeaderx.Substring(0, intlineHeader) + "(" + _listData_Online.Items.Count.ToString() + ")";
+                            tempListBox = _listData_Online;
                         }
                         else if (item.Header.ToString().Contains("LCK20"))
                         {
@@ -136,17 +147,6 @@ namespace MiriDor
                             tab_Online.Header = "LCH30在线设备(" + _listData_Online.Items.Count.ToString() + ")";
                             tempListBox = _listData_LCH30;
                         }
-                        else if (item.Header.ToString().Contains("在线设备"))
-                        {
-                            // The online header keeps whatever prefix an earlier pass wrote before
-                            // "(". For example, "LCK30在线设备(4)" becomes "LCK30在线设备(6)" when the
-                            // list holds 6 items. The header must already contain "(", because
-                            // IndexOf returns -1 otherwise and Substring throws.
-                            String stronlineHeaderx = tab_Online.Header.ToString();
-                            int intlineHeader = stronlineHeaderx.IndexOf("(");
-                            tab_Online.Header = stronlineHeaderx.Substring(0, intlineHeader) + "(" + _listData_Online.Items.Count.ToString() + ")";
-                            tempListBox = _listData_Online;
-                        }
                     });
 
                     //设备列表
@@ -162,7 +162,7 @@ namespace MiriDor
                     // to 0, and the data fetch below still runs with the empty string.
                     if (lastStringIds == "")
                     {
-                        this.Dispatcher.Invoke(async () =>
+                        this.Dispatcher.Invoke(() =>
                         {
                             _listData_Online.Items.Clear();
 
@@ -195,7 +195,7 @@ namespace MiriDor
                                 break;
                             }
 
-                            foreach (DataItem di in tempListBox.Items)
+                            foreach (DataItem di in this.Dispatcher.Invoke(() => tempListBox.Items.Cast<DataItem>().ToArray()))
                             {
                                 string deviceNo = "";
                                 this.Dispatcher.Invoke(() =>
@@ -362,7 +362,7 @@ namespace MiriDor
                         }
                     }
 
-                    this.Dispatcher.Invoke(async () =>
+                    this.Dispatcher.Invoke(() =>
                     {
                         //当前被选中的设备
                         string strThisLastDeviceNo = string.IsNullOrEmpty(strThisDeviceNo) ? tb_selectDeviceNo.Text.ToUpper() : strThisDeviceNo.ToUpper();
@@ -370,14 +370,14 @@ namespace MiriDor
 
                         if (!string.IsNullOrEmpty(strThisDeviceNo))
                         {
-                            // Matching is by containment in the upper-cased selected number. The
-                            // first hit in list order (DeviceNo descending) wins.
-                            LCService.DeviceInfo tempDeviceInfo = list.Where(s => strThisLastDeviceNo.Contains(s.DeviceNo.ToUpper())).FirstOrDefault();
+                            // Matching is by the selected number without regard to case. The first
+                            // hit in list order (DeviceNo descending) wins.
+                            LCService.DeviceInfo tempDeviceInfo = list.Where(s => strThisLastDeviceNo == s.DeviceNo.ToUpper()).FirstOrDefault();
                             if (tempDeviceInfo != null)
                             {
                                 strThisLastDeviceType = tempDeviceInfo.DeviceType;
 
-                                LCService.DeviceData data = DataList.Where(s => strThisLastDeviceNo.Contains(s.DeviceNo.ToUpper())).OrderByDescending(c => c.CreateDate).FirstOrDefault();
+                                LCService.DeviceData data = DataList.Where(s => strThisLastDeviceNo == s.DeviceNo.ToUpper()).OrderByDescending(c => c.CreateDate).FirstOrDefault();
                                 // Readings are shown only for a device with status 1 and at least
                                 // one data row. Otherwise the panel falls back to zeros and the
                                 // device's last end date.
