@@ -57,7 +57,7 @@ namespace MiriDor
                     di.QieGeTemp = data.QGTemperature.ToString() + "°C";
                     di.ZhunZhiTemp = data.ZZTemperature.ToString() + "°C";
                     di.XiaBaoHuSanGuang = data.XBHSGValue.ToString() + "cd";
-                    di.AirPressure = data.AirPressure.ToString();
+                    di.AirPressure = data.AirPressure.ToString() + "Bar";
                     di.IsXiaBaoHuSanGuang = Convert.ToInt32(data.IsXBHSG.Value);
                     // Copies the combined indicator from the reading.
                     di.IsZhunZhiYuJing = data.IsZunZhi;
@@ -358,6 +358,7 @@ namespace MiriDor
                     this.tb_selectShangBaoHuSanGuang.Text = "0cd";
                     this.tb_selectXiaBaoHuSanGuang.Text = "0cd";
                     this.tb_selectJuJiaoNoProtectTemp.Text = "0°C";
+                    this.tb_selectPenZuiTemp.Text = "0°C";
                     this.tb_selectQieGeQiTiTemp.Text = "0°C";
                     this.tb_selectAir.Text = "0Bar";
                     this.tb_selectLouQi.Text = "正常";
