@@ -902,10 +902,10 @@ namespace MiriDor
             // searched. The earlier results then stay in _listData_Search.
             if (strSearchTextInput.Length <= 4) return;
             strThisDeviceNo = strSearchTextInput;
-            // This query keeps only the current account's devices. It compares the stored DeviceNo
-            // as-is against the uppercased text, so a number stored in lowercase is not sent. The
-            // display list below uppercases the stored number and applies no customer filter.
-            string[] Deviceno = list.Where(c => c.CustomerID == Apps.account.ID && c.DeviceNo.IndexOf(strSearchTextInput) > -1).Select(c => c.DeviceNo).ToArray();
+            // This query keeps only the current account's devices. Like the display list below, it
+            // compares the uppercased stored DeviceNo against the uppercased text; the display list
+            // applies no customer filter.
+            string[] Deviceno = list.Where(c => c.CustomerID == Apps.account.ID && c.DeviceNo.ToUpper().IndexOf(strSearchTextInput) > -1).Select(c => c.DeviceNo).ToArray();
             // This is a blocking service call on the UI thread. A null reply returns before the
             // Clear below, so the previous results stay on screen.
             LCService.DeviceDataAndMyDeviceUseTime ddamdutData =  Apps.client.DeviceDataTop1ListNew(Deviceno.ToArray());
