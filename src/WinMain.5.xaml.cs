@@ -187,7 +187,7 @@ namespace MiriDor
                 t2
             };
             // 获得指定设备的数据
-            dicDeviceDataAndMyDeviceUseTime = getDeviceDataAndMyDeviceUseTime(deviceNoList1.ToList());
+            DeviceDataAndMyDeviceUseTime dicDeviceDataAndMyDeviceUseTime = getDeviceDataAndMyDeviceUseTime(deviceNoList1.ToList());
             // A null result leaves every tab as it was.
             if (dicDeviceDataAndMyDeviceUseTime == null) return;
             var List1 = dicDeviceDataAndMyDeviceUseTime.myDeviceData;
@@ -283,8 +283,8 @@ namespace MiriDor
                 deviceData = topList.OrderByDescending(c => c.CreateDate).FirstOrDefault();
             // A device matches on the exact number or on the number without regard to case.
             var deviceInfo = list.FirstOrDefault(s => s.DeviceNo == item.DeviceNo || s.DeviceNo.ToLower() == item.DeviceNo.ToLower());
-            var myDeviceUseTime = dicDeviceDataAndMyDeviceUseTime.myDeviceUseTime;
-            var useTimeItem = myDeviceUseTime.Where(s => s.DeviceNo == item.DeviceNo || s.DeviceNo == item.DeviceNo.ToLower()).FirstOrDefault();
+            var myDeviceUseTime = dicDeviceDataAndMyDeviceUseTime?.myDeviceUseTime;
+            var useTimeItem = myDeviceUseTime?.Where(s => s.DeviceNo == item.DeviceNo || s.DeviceNo == item.DeviceNo.ToLower()).FirstOrDefault();
             int useTime = useTimeItem == null ? 0 : useTimeItem.UseTime;
             if (deviceData != null && deviceInfo != null)
             {
