@@ -411,9 +411,8 @@ namespace MiriDor
             var item = dicDeviceDataAndMyDeviceUseTime.myDeviceData;
             var dictUseTime = dicDeviceDataAndMyDeviceUseTime.myDeviceUseTime;
 
-            // The millisecond count is divided as an integer before the conversion, so 2500 ms
-            // prints as 2.
-            Console.WriteLine("获取DataListDeviceUseTimeAll" + Convert.ToDecimal(stopw.ElapsedMilliseconds / 1000).ToString() + "秒");
+            // The millisecond count is divided as a decimal, so 2500 ms prints as 2.5.
+            Console.WriteLine("获取DataListDeviceUseTimeAll" + Convert.ToDecimal(stopw.ElapsedMilliseconds / 1000m).ToString() + "秒");
             stopw.Restart();
             _listData_All.Items.Clear();
             _listData_LCK20.Items.Clear();
