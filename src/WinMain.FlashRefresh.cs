@@ -24,23 +24,23 @@ namespace MiriDor
                     // list boxes below can only be changed there.
                     this.Dispatcher.Invoke(new Action(() =>
                     {
-                        if (string.IsNullOrEmpty(needFlasshDeviceNo)) return;
+                        if (string.IsNullOrEmpty(needFlashDeviceNo)) return;
 
                         // The request is copied and cleared before any service call, so each
                         // flagged device is handled once. If a later call throws, that request is
                         // not retried.
-                        string tempNeedFlasshDeviceNo = needFlasshDeviceNo;
-                        needFlasshDeviceNo = "";
+                        string tempNeedFlashDeviceNo = needFlashDeviceNo;
+                        needFlashDeviceNo = "";
                         List<LCService.DeviceInfo> di = Apps.client.GetDeviceInfoByCustomerID(Apps.account.ID).OrderByDescending(c => c.DeviceNo).ToList();
-                        LCService.DeviceInfo dd = di.Where(s => s.DeviceNo == tempNeedFlasshDeviceNo).FirstOrDefault();
+                        LCService.DeviceInfo dd = di.Where(s => s.DeviceNo == tempNeedFlashDeviceNo).FirstOrDefault();
 
-                        string[] DeviceNoArray = new string[] { tempNeedFlasshDeviceNo };
+                        string[] DeviceNoArray = new string[] { tempNeedFlashDeviceNo };
                         // This one device's data goes to a local of the same name, so the shared
                         // cache of every device's use time stays whole.
-                        DeviceDataAndMyDeviceUseTime dicDeviceDataAndMyDeviceUseTime = getDeviceDataAndMyDeviceUseTime(DeviceNoArray.ToList());
-                        if (dicDeviceDataAndMyDeviceUseTime == null) return;
-                        List<LCService.DeviceData> DataList = dicDeviceDataAndMyDeviceUseTime.myDeviceData;
-                        List<LCService.MyDeviceUseTime> myDeviceUseTime = dicDeviceDataAndMyDeviceUseTime.myDeviceUseTime;
+                        DeviceDataAndMyDeviceUseTime deviceDataAndUseTime = getDeviceDataAndMyDeviceUseTime(DeviceNoArray.ToList());
+                        if (deviceDataAndUseTime == null) return;
+                        List<LCService.DeviceData> DataList = deviceDataAndUseTime.myDeviceData;
+                        List<LCService.MyDeviceUseTime> myDeviceUseTime = deviceDataAndUseTime.myDeviceUseTime;
 
                         int UseTime = 0;
 
@@ -48,43 +48,43 @@ namespace MiriDor
                         // is refreshed then.
                         if (DataList != null && dd != null)
                         {
-                            LCService.DeviceData datum = DataList.Where(s => s.DeviceNo.ToLower() == tempNeedFlasshDeviceNo.ToLower()).FirstOrDefault();
-                            LCService.MyDeviceUseTime myDeviceUseTimeItem = myDeviceUseTime.Where(s => s.DeviceNo.ToLower() == tempNeedFlasshDeviceNo.ToLower()).FirstOrDefault();
+                            LCService.DeviceData datum = DataList.Where(s => s.DeviceNo.ToLower() == tempNeedFlashDeviceNo.ToLower()).FirstOrDefault();
+                            LCService.MyDeviceUseTime myDeviceUseTimeItem = myDeviceUseTime.Where(s => s.DeviceNo.ToLower() == tempNeedFlashDeviceNo.ToLower()).FirstOrDefault();
                             UseTime = myDeviceUseTimeItem == null ? 0 : myDeviceUseTimeItem.UseTime;
 
                             if (datum != null)
                             {
                                 // The All list gets true and each per-model list gets false. A
                                 // device type not named below updates only the All list.
-                                AddDateItem(dd, datum, _listData_All, UseTime, true);
-                                if (dd.DeviceType == "LCK20") AddDateItem(dd, datum, _listData_LCK20, UseTime, false);
-                                else if (dd.DeviceType == "LCK30") AddDateItem(dd, datum, _listData_LCK30, UseTime, false);
-                                else if (dd.DeviceType == "LCK40") AddDateItem(dd, datum, _listData_LCK40, UseTime, false);
-                                else if (dd.DeviceType == "LCK60") AddDateItem(dd, datum, _listData_LCK60, UseTime, false);
-                                else if (dd.DeviceType == "LCH15") AddDateItem(dd, datum, _listData_LCH15, UseTime, false);
-                                else if (dd.DeviceType == "LCH20") AddDateItem(dd, datum, _listData_LCH20, UseTime, false);
-                                else if (dd.DeviceType == "LCH30") AddDateItem(dd, datum, _listData_LCH30, UseTime, false);
-                                else if (dd.DeviceType == "LCH15B") AddDateItem(dd, datum, _listData_LCH15B, UseTime, false);
-                                else if (dd.DeviceType == "LCH20B") AddDateItem(dd, datum, _listData_LCH20B, UseTime, false);
-                                else if (dd.DeviceType == "LCH30B") AddDateItem(dd, datum, _listData_LCH30B, UseTime, false);
-                                else if (dd.DeviceType == "LCM08B") AddDateItem(dd, datum, _listData_LCM08B, UseTime, false);
+                                AddDataItem(dd, datum, _listData_All, UseTime, true);
+                                if (dd.DeviceType == "LCK20") AddDataItem(dd, datum, _listData_LCK20, UseTime, false);
+                                else if (dd.DeviceType == "LCK30") AddDataItem(dd, datum, _listData_LCK30, UseTime, false);
+                                else if (dd.DeviceType == "LCK40") AddDataItem(dd, datum, _listData_LCK40, UseTime, false);
+                                else if (dd.DeviceType == "LCK60") AddDataItem(dd, datum, _listData_LCK60, UseTime, false);
+                                else if (dd.DeviceType == "LCH15") AddDataItem(dd, datum, _listData_LCH15, UseTime, false);
+                                else if (dd.DeviceType == "LCH20") AddDataItem(dd, datum, _listData_LCH20, UseTime, false);
+                                else if (dd.DeviceType == "LCH30") AddDataItem(dd, datum, _listData_LCH30, UseTime, false);
+                                else if (dd.DeviceType == "LCH15B") AddDataItem(dd, datum, _listData_LCH15B, UseTime, false);
+                                else if (dd.DeviceType == "LCH20B") AddDataItem(dd, datum, _listData_LCH20B, UseTime, false);
+                                else if (dd.DeviceType == "LCH30B") AddDataItem(dd, datum, _listData_LCH30B, UseTime, false);
+                                else if (dd.DeviceType == "LCM08B") AddDataItem(dd, datum, _listData_LCM08B, UseTime, false);
                             }
                             else
                             {
                                 // No reading for this device, so its rows are rebuilt through
-                                // AddDateItemNull.
-                                AddDateItemNull(dd, _listData_All, true);
-                                if (dd.DeviceType == "LCK20") AddDateItemNull(dd, _listData_LCK20, false);
-                                if (dd.DeviceType == "LCK30") AddDateItemNull(dd, _listData_LCK30, false);
-                                if (dd.DeviceType == "LCK40") AddDateItemNull(dd, _listData_LCK40, false);
-                                if (dd.DeviceType == "LCK60") AddDateItemNull(dd, _listData_LCK60, false);
-                                if (dd.DeviceType == "LCH15") AddDateItemNull(dd, _listData_LCH15, false);
-                                if (dd.DeviceType == "LCH20") AddDateItemNull(dd, _listData_LCH20, false);
-                                if (dd.DeviceType == "LCH30") AddDateItemNull(dd, _listData_LCH30, false);
-                                if (dd.DeviceType == "LCH15B") AddDateItemNull(dd, _listData_LCH15B, false);
-                                if (dd.DeviceType == "LCH20B") AddDateItemNull(dd, _listData_LCH20B, false);
-                                if (dd.DeviceType == "LCH30B") AddDateItemNull(dd, _listData_LCH30B, false);
-                                if (dd.DeviceType == "LCM08B") AddDateItemNull(dd, _listData_LCM08B, false);
+                                // AddDataItemNull.
+                                AddDataItemNull(dd, _listData_All, true);
+                                if (dd.DeviceType == "LCK20") AddDataItemNull(dd, _listData_LCK20, false);
+                                if (dd.DeviceType == "LCK30") AddDataItemNull(dd, _listData_LCK30, false);
+                                if (dd.DeviceType == "LCK40") AddDataItemNull(dd, _listData_LCK40, false);
+                                if (dd.DeviceType == "LCK60") AddDataItemNull(dd, _listData_LCK60, false);
+                                if (dd.DeviceType == "LCH15") AddDataItemNull(dd, _listData_LCH15, false);
+                                if (dd.DeviceType == "LCH20") AddDataItemNull(dd, _listData_LCH20, false);
+                                if (dd.DeviceType == "LCH30") AddDataItemNull(dd, _listData_LCH30, false);
+                                if (dd.DeviceType == "LCH15B") AddDataItemNull(dd, _listData_LCH15B, false);
+                                if (dd.DeviceType == "LCH20B") AddDataItemNull(dd, _listData_LCH20B, false);
+                                if (dd.DeviceType == "LCH30B") AddDataItemNull(dd, _listData_LCH30B, false);
+                                if (dd.DeviceType == "LCM08B") AddDataItemNull(dd, _listData_LCM08B, false);
                             }
 
                         }
@@ -104,15 +104,15 @@ namespace MiriDor
             List<string> DeviceList = listDeviceInfo.Select(c => c.DeviceNo).ToList();
             List<string> list999 = new List<string>();
 
-            if (dicDeviceDataAndMyDeviceUseTime == null)
+            if (deviceDataAndUseTime == null)
             {
                 // With no cached result, readings and use times are fetched for every device in
                 // list that belongs to the signed-in account.
                 string[] DeviceNoArray = list.Where(c => c.CustomerID == Apps.account.ID).Select(c => c.DeviceNo).ToArray();
-                dicDeviceDataAndMyDeviceUseTime = getDeviceDataAndMyDeviceUseTime(DeviceNoArray.ToList());
-                if (dicDeviceDataAndMyDeviceUseTime == null) return;
+                deviceDataAndUseTime = getDeviceDataAndMyDeviceUseTime(DeviceNoArray.ToList());
+                if (deviceDataAndUseTime == null) return;
             }
-            List<LCService.MyDeviceUseTime> myDeviceUseTime = dicDeviceDataAndMyDeviceUseTime.myDeviceUseTime;
+            List<LCService.MyDeviceUseTime> myDeviceUseTime = deviceDataAndUseTime.myDeviceUseTime;
             // Without use times nothing is added or reordered.
             if (myDeviceUseTime == null) return;
 
@@ -238,13 +238,13 @@ namespace MiriDor
         /// </summary>
         private void AddRealList(List<LCService.DeviceInfo> listDeviceInfo, LCService.DeviceData[] DataList)
         {
-            if (dicDeviceDataAndMyDeviceUseTime == null)
+            if (deviceDataAndUseTime == null)
             {
                 string[] DeviceNoArray = list.Where(c => c.CustomerID == Apps.account.ID).Select(c => c.DeviceNo).ToArray();
-                dicDeviceDataAndMyDeviceUseTime = getDeviceDataAndMyDeviceUseTime(DeviceNoArray.ToList());
-                if (dicDeviceDataAndMyDeviceUseTime == null) return;
+                deviceDataAndUseTime = getDeviceDataAndMyDeviceUseTime(DeviceNoArray.ToList());
+                if (deviceDataAndUseTime == null) return;
             }
-            List<LCService.MyDeviceUseTime> myDeviceUseTime = dicDeviceDataAndMyDeviceUseTime.myDeviceUseTime;
+            List<LCService.MyDeviceUseTime> myDeviceUseTime = deviceDataAndUseTime.myDeviceUseTime;
             if (myDeviceUseTime == null) return;
 
             foreach (var item in listDeviceInfo)

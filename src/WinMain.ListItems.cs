@@ -230,9 +230,9 @@ namespace MiriDor
                     MyDeviceUseTime MyDeviceUseTimeData = new MyDeviceUseTime();
                     // A fresh MyDeviceUseTime (use time 0) is the fallback when the dictionary or
                     // its list is null, or when the list has no entry for this device.
-                    if (dicDeviceDataAndMyDeviceUseTime != null)
-                        if (dicDeviceDataAndMyDeviceUseTime.myDeviceUseTime != null)
-                            MyDeviceUseTimeData = dicDeviceDataAndMyDeviceUseTime.myDeviceUseTime.FirstOrDefault(s => s.DeviceNo == deviceInfo.DeviceNo) ?? MyDeviceUseTimeData;
+                    if (deviceDataAndUseTime != null)
+                        if (deviceDataAndUseTime.myDeviceUseTime != null)
+                            MyDeviceUseTimeData = deviceDataAndUseTime.myDeviceUseTime.FirstOrDefault(s => s.DeviceNo == deviceInfo.DeviceNo) ?? MyDeviceUseTimeData;
                     //新的数据，有可能设备是新上线
                     if (indexLine == -1)
                     {
@@ -333,7 +333,7 @@ namespace MiriDor
                 {
                     foreach (Tuple<DeviceInfo, DeviceData> t1 in tList)
                     {
-                        MyDeviceUseTime MyDeviceUseTimeData = dicDeviceDataAndMyDeviceUseTime?.myDeviceUseTime?.FirstOrDefault(s => s.DeviceNo == t1.Item1.DeviceNo) ?? new MyDeviceUseTime();
+                        MyDeviceUseTime MyDeviceUseTimeData = deviceDataAndUseTime?.myDeviceUseTime?.FirstOrDefault(s => s.DeviceNo == t1.Item1.DeviceNo) ?? new MyDeviceUseTime();
                         switch (t1.Item1.DeviceType)
                         {
                             // LCK models go through CheckLCKDataItemAdd, LCH models through
@@ -399,9 +399,9 @@ namespace MiriDor
             {
                 int i = 0;
                 // Returns without removing anything while use-time data is missing.
-                if (dicDeviceDataAndMyDeviceUseTime == null) return;
-                if (dicDeviceDataAndMyDeviceUseTime.myDeviceUseTime == null) return;
-                List<MyDeviceUseTime> DataListDeviceUseTimeAll = dicDeviceDataAndMyDeviceUseTime.myDeviceUseTime;
+                if (deviceDataAndUseTime == null) return;
+                if (deviceDataAndUseTime.myDeviceUseTime == null) return;
+                List<MyDeviceUseTime> DataListDeviceUseTimeAll = deviceDataAndUseTime.myDeviceUseTime;
                 Tuple<DeviceInfo, DeviceData> t = null;
                 List<Tuple<DeviceInfo, DeviceData>> tList = new List<Tuple<DeviceInfo, DeviceData>>();
                 foreach (DeviceData d in DataList)
@@ -410,46 +410,46 @@ namespace MiriDor
                     // As above, every DeviceNo in DataList needs a matching deviceInfo.
                     int indexLine = getOnlineIndex(_listData_Online, deviceInfo.DeviceNo, out bool IsOnline);
                     MyDeviceUseTime MyDeviceUseTimeData = new MyDeviceUseTime();
-                    if (dicDeviceDataAndMyDeviceUseTime != null)
-                        if (dicDeviceDataAndMyDeviceUseTime.myDeviceUseTime != null)
-                            MyDeviceUseTimeData = dicDeviceDataAndMyDeviceUseTime.myDeviceUseTime.FirstOrDefault(s => s.DeviceNo == deviceInfo.DeviceNo);
+                    if (deviceDataAndUseTime != null)
+                        if (deviceDataAndUseTime.myDeviceUseTime != null)
+                            MyDeviceUseTimeData = deviceDataAndUseTime.myDeviceUseTime.FirstOrDefault(s => s.DeviceNo == deviceInfo.DeviceNo);
                     //需要看到的列中存在该数据，有可能设备是新上线
                     if (indexLine != -1)
                     {
                         switch (deviceInfo.DeviceType)
                         {
                             case "LCK20":
-                                remoteListBoxItem(_listData_LCK20, deviceInfo, DataListDeviceUseTimeAll);
+                                removeListBoxItem(_listData_LCK20, deviceInfo, DataListDeviceUseTimeAll);
                                 break;
                             case "LCK30":
-                                remoteListBoxItem(_listData_LCK30, deviceInfo, DataListDeviceUseTimeAll);
+                                removeListBoxItem(_listData_LCK30, deviceInfo, DataListDeviceUseTimeAll);
                                 break;
                             case "LCK40":
-                                remoteListBoxItem(_listData_LCK40, deviceInfo, DataListDeviceUseTimeAll);
+                                removeListBoxItem(_listData_LCK40, deviceInfo, DataListDeviceUseTimeAll);
                                 break;
                             case "LCK60":
-                                remoteListBoxItem(_listData_LCK60, deviceInfo, DataListDeviceUseTimeAll);
+                                removeListBoxItem(_listData_LCK60, deviceInfo, DataListDeviceUseTimeAll);
                                 break;
                             case "LCH15":
-                                remoteListBoxItem(_listData_LCH15, deviceInfo, DataListDeviceUseTimeAll);
+                                removeListBoxItem(_listData_LCH15, deviceInfo, DataListDeviceUseTimeAll);
                                 break;
                             case "LCH20":
-                                remoteListBoxItem(_listData_LCH20, deviceInfo, DataListDeviceUseTimeAll);
+                                removeListBoxItem(_listData_LCH20, deviceInfo, DataListDeviceUseTimeAll);
                                 break;
                             case "LCH30":
-                                remoteListBoxItem(_listData_LCH30, deviceInfo, DataListDeviceUseTimeAll);
+                                removeListBoxItem(_listData_LCH30, deviceInfo, DataListDeviceUseTimeAll);
                                 break;
                             case "LCH15B":
-                                remoteListBoxItem(_listData_LCH15B, deviceInfo, DataListDeviceUseTimeAll);
+                                removeListBoxItem(_listData_LCH15B, deviceInfo, DataListDeviceUseTimeAll);
                                 break;
                             case "LCH20B":
-                                remoteListBoxItem(_listData_LCH20B, deviceInfo, DataListDeviceUseTimeAll);
+                                removeListBoxItem(_listData_LCH20B, deviceInfo, DataListDeviceUseTimeAll);
                                 break;
                             case "LCH30B":
-                                remoteListBoxItem(_listData_LCH30B, deviceInfo, DataListDeviceUseTimeAll);
+                                removeListBoxItem(_listData_LCH30B, deviceInfo, DataListDeviceUseTimeAll);
                                 break;
                             case "LCM08B":
-                                remoteListBoxItem(_listData_LCM08B, deviceInfo, DataListDeviceUseTimeAll);
+                                removeListBoxItem(_listData_LCM08B, deviceInfo, DataListDeviceUseTimeAll);
                                 break;
                         }
                     }
@@ -523,12 +523,12 @@ namespace MiriDor
             {
                 int i = 0;
                 // Returns without removing anything while use-time data is missing.
-                if (dicDeviceDataAndMyDeviceUseTime == null) return;
-                if (dicDeviceDataAndMyDeviceUseTime.myDeviceUseTime == null) return;
-                List<MyDeviceUseTime> DataListDeviceUseTimeAll = dicDeviceDataAndMyDeviceUseTime.myDeviceUseTime;
+                if (deviceDataAndUseTime == null) return;
+                if (deviceDataAndUseTime.myDeviceUseTime == null) return;
+                List<MyDeviceUseTime> DataListDeviceUseTimeAll = deviceDataAndUseTime.myDeviceUseTime;
                 foreach (DeviceInfo item in listDeviceInfo)
                 {
-                    // A model not named below keeps this new empty ListBox, so remoteListBoxItem
+                    // A model not named below keeps this new empty ListBox, so removeListBoxItem
                     // finds nothing to remove for it.
                     ListBox thisListBox = new ListBox();
                     switch (item.DeviceType)
@@ -567,7 +567,7 @@ namespace MiriDor
                             thisListBox = _listData_LCM08B;
                             break;
                     }
-                    remoteListBoxItem(thisListBox, item, DataListDeviceUseTimeAll);
+                    removeListBoxItem(thisListBox, item, DataListDeviceUseTimeAll);
                 }
             }));
         }
@@ -580,9 +580,9 @@ namespace MiriDor
             this.Dispatcher.Invoke(new Action(() =>
             {
                 int i = 0;
-                if (dicDeviceDataAndMyDeviceUseTime == null) return;
-                if (dicDeviceDataAndMyDeviceUseTime.myDeviceUseTime == null) return;
-                List<MyDeviceUseTime> DataListDeviceUseTimeAll = dicDeviceDataAndMyDeviceUseTime.myDeviceUseTime;
+                if (deviceDataAndUseTime == null) return;
+                if (deviceDataAndUseTime.myDeviceUseTime == null) return;
+                List<MyDeviceUseTime> DataListDeviceUseTimeAll = deviceDataAndUseTime.myDeviceUseTime;
                 foreach (DeviceInfo item in listDeviceInfo)
                 {
                     // A model not named below keeps this new empty ListBox, so nothing is removed
@@ -624,7 +624,7 @@ namespace MiriDor
                             thisListBox = _listData_LCM08B;
                             break;
                     }
-                    remoteListBoxItem(thisListBox, item, DataListDeviceUseTimeAll);
+                    removeListBoxItem(thisListBox, item, DataListDeviceUseTimeAll);
                 }
             }));
         }
@@ -634,7 +634,7 @@ namespace MiriDor
         /// </summary>
         /// <param name="thisListBox"></param>
         /// <param name="deviceInfo"></param>
-        private void remoteListBoxItem(ListBox thisListBox, DeviceInfo deviceInfo, List<MyDeviceUseTime> DataListDeviceUseTimeAll)
+        private void removeListBoxItem(ListBox thisListBox, DeviceInfo deviceInfo, List<MyDeviceUseTime> DataListDeviceUseTimeAll)
         {
             // When called from the UI thread, as the callers here do, Dispatcher.Invoke runs the
             // body inline.
@@ -928,14 +928,14 @@ namespace MiriDor
                     // UseTime is passed unchanged here, whereas the online updates pass UseTime /
                     // 60. A device with no use-time record gets 0.
                     int totalMinute = MyDeviceUseTimeData_ddamdutData == null ? 0 : MyDeviceUseTimeData_ddamdutData.UseTime;
-                    // Devices without a latest reading still get a row, built by AddDateItemNull.
+                    // Devices without a latest reading still get a row, built by AddDataItemNull.
                     if (deviceData != null)
                     {
-                        AddDateItem(temp, deviceData, _listData_Search, totalMinute, true);
+                        AddDataItem(temp, deviceData, _listData_Search, totalMinute, true);
                     }
                     else
                     {
-                        AddDateItemNull(temp, _listData_Search, true);
+                        AddDataItemNull(temp, _listData_Search, true);
                     }
                     i = i + 1;
                 }

@@ -22,7 +22,7 @@ namespace MiriDor
         /// </summary>
      private static Dictionary<string, DataItem> dicDevicesLog = new Dictionary<string, DataItem>();
         //设备数据和最新体检时间
-      private static DeviceDataAndMyDeviceUseTime dicDeviceDataAndMyDeviceUseTime = new DeviceDataAndMyDeviceUseTime();
+      private static DeviceDataAndMyDeviceUseTime deviceDataAndUseTime = new DeviceDataAndMyDeviceUseTime();
         /// <summary>
         /// 所有设备记录最后的报警状态记录
         /// </summary>
@@ -51,7 +51,7 @@ namespace MiriDor
         public static string strThisDevicePic = "";
         public static string strThisDevicePicType = "";
         private static int isSearch = 0;
-        public static string needFlasshDeviceNo = "";
+        public static string needFlashDeviceNo = "";
         //是否点击进入listview [0,2]
         private static int isClickItem = 0;
 
@@ -165,14 +165,14 @@ namespace MiriDor
         {
 
             // An empty value means no refresh is pending, and the service is not called.
-            if (string.IsNullOrEmpty(needFlasshDeviceNo))
+            if (string.IsNullOrEmpty(needFlashDeviceNo))
             {
                 return;
             }
             // The pending device number is copied and cleared before any service call, so each
             // request is handled at most once, even when a later step returns early or throws.
-            string t1 = needFlasshDeviceNo;
-            needFlasshDeviceNo = "";
+            string t1 = needFlashDeviceNo;
+            needFlashDeviceNo = "";
 
             var r1 = Apps.client.GetDeviceInfoByCustomerID(Apps.account.ID);
             var mylist = r1.OrderByDescending(c => c.DeviceNo).ToList();
@@ -187,11 +187,11 @@ namespace MiriDor
                 t2
             };
             // 获得指定设备的数据
-            DeviceDataAndMyDeviceUseTime dicDeviceDataAndMyDeviceUseTime = getDeviceDataAndMyDeviceUseTime(deviceNoList1.ToList());
+            DeviceDataAndMyDeviceUseTime deviceDataAndUseTime = getDeviceDataAndMyDeviceUseTime(deviceNoList1.ToList());
             // A null result leaves every tab as it was.
-            if (dicDeviceDataAndMyDeviceUseTime == null) return;
-            var List1 = dicDeviceDataAndMyDeviceUseTime.myDeviceData;
-            var List2 = dicDeviceDataAndMyDeviceUseTime.myDeviceUseTime;
+            if (deviceDataAndUseTime == null) return;
+            var List1 = deviceDataAndUseTime.myDeviceData;
+            var List2 = deviceDataAndUseTime.myDeviceUseTime;
             int useTime = 0;
 
             if (List1 != null && job1 != null)
@@ -208,57 +208,57 @@ namespace MiriDor
                     // The All tab always receives the item. A model tab receives it only when
                     // DeviceType matches one of the listed names exactly, so any other type
                     // appears in All alone.
-                    AddDateItem(job1, obj1, _listData_All, v2, true);
+                    AddDataItem(job1, obj1, _listData_All, v2, true);
                     if (job1.DeviceType == "LCK20")
-                        AddDateItem(job1, obj1, _listData_LCK20, v2);
+                        AddDataItem(job1, obj1, _listData_LCK20, v2);
                     if (job1.DeviceType == "LCK30")
-                        AddDateItem(job1, obj1, _listData_LCK30, v2);
+                        AddDataItem(job1, obj1, _listData_LCK30, v2);
                     if (job1.DeviceType == "LCK40")
-                        AddDateItem(job1, obj1, _listData_LCK40, v2);
+                        AddDataItem(job1, obj1, _listData_LCK40, v2);
                     if (job1.DeviceType == "LCK60")
-                        AddDateItem(job1, obj1, _listData_LCK60, v2);
+                        AddDataItem(job1, obj1, _listData_LCK60, v2);
                     if (job1.DeviceType == "LCH15")
-                        AddDateItem(job1, obj1, _listData_LCH15, v2);
+                        AddDataItem(job1, obj1, _listData_LCH15, v2);
                     if (job1.DeviceType == "LCH20")
-                        AddDateItem(job1, obj1, _listData_LCH20, v2);
+                        AddDataItem(job1, obj1, _listData_LCH20, v2);
                     if (job1.DeviceType == "LCH30")
-                        AddDateItem(job1, obj1, _listData_LCH30, v2);
+                        AddDataItem(job1, obj1, _listData_LCH30, v2);
                     if (job1.DeviceType == "LCH15B")
-                        AddDateItem(job1, obj1, _listData_LCH15B, v2);
+                        AddDataItem(job1, obj1, _listData_LCH15B, v2);
                     if (job1.DeviceType == "LCH20B")
-                        AddDateItem(job1, obj1, _listData_LCH20B, v2);
+                        AddDataItem(job1, obj1, _listData_LCH20B, v2);
                     if (job1.DeviceType == "LCH30B")
-                        AddDateItem(job1, obj1, _listData_LCH30B, v2);
+                        AddDataItem(job1, obj1, _listData_LCH30B, v2);
                     if (job1.DeviceType == "LCM08B")
-                        AddDateItem(job1, obj1, _listData_LCM08B, v2);
+                        AddDataItem(job1, obj1, _listData_LCM08B, v2);
                 }
                 else
                 {
                     // A device with no reading yet still gets a placeholder row, routed to the
                     // same tabs.
-                    AddDateItemNull(job1, _listData_All, true);
+                    AddDataItemNull(job1, _listData_All, true);
                     if (job1.DeviceType == "LCK20")
-                        AddDateItemNull(job1, _listData_LCK20);
+                        AddDataItemNull(job1, _listData_LCK20);
                     if (job1.DeviceType == "LCK30")
-                        AddDateItemNull(job1, _listData_LCK30);
+                        AddDataItemNull(job1, _listData_LCK30);
                     if (job1.DeviceType == "LCK40")
-                        AddDateItemNull(job1, _listData_LCK40);
+                        AddDataItemNull(job1, _listData_LCK40);
                     if (job1.DeviceType == "LCK60")
-                        AddDateItemNull(job1, _listData_LCK60);
+                        AddDataItemNull(job1, _listData_LCK60);
                     if (job1.DeviceType == "LCH15")
-                        AddDateItemNull(job1, _listData_LCH15);
+                        AddDataItemNull(job1, _listData_LCH15);
                     if (job1.DeviceType == "LCH20")
-                        AddDateItemNull(job1, _listData_LCH20);
+                        AddDataItemNull(job1, _listData_LCH20);
                     if (job1.DeviceType == "LCH30")
-                        AddDateItemNull(job1, _listData_LCH30);
+                        AddDataItemNull(job1, _listData_LCH30);
                     if (job1.DeviceType == "LCH15B")
-                        AddDateItemNull(job1, _listData_LCH15B);
+                        AddDataItemNull(job1, _listData_LCH15B);
                     if (job1.DeviceType == "LCH20B")
-                        AddDateItemNull(job1, _listData_LCH20B);
+                        AddDataItemNull(job1, _listData_LCH20B);
                     if (job1.DeviceType == "LCH30B")
-                        AddDateItemNull(job1, _listData_LCH30B);
+                        AddDataItemNull(job1, _listData_LCH30B);
                     if (job1.DeviceType == "LCM08B")
-                        AddDateItemNull(job1, _listData_LCM08B);
+                        AddDataItemNull(job1, _listData_LCM08B);
                 }
             }
 
@@ -283,7 +283,7 @@ namespace MiriDor
                 deviceData = topList.OrderByDescending(c => c.CreateDate).FirstOrDefault();
             // A device matches on the exact number or on the number without regard to case.
             var deviceInfo = list.FirstOrDefault(s => s.DeviceNo == item.DeviceNo || s.DeviceNo.ToLower() == item.DeviceNo.ToLower());
-            var myDeviceUseTime = dicDeviceDataAndMyDeviceUseTime?.myDeviceUseTime;
+            var myDeviceUseTime = deviceDataAndUseTime?.myDeviceUseTime;
             var useTimeItem = myDeviceUseTime?.Where(s => s.DeviceNo == item.DeviceNo || s.DeviceNo == item.DeviceNo.ToLower()).FirstOrDefault();
             int useTime = useTimeItem == null ? 0 : useTimeItem.UseTime;
             if (deviceData != null && deviceInfo != null)

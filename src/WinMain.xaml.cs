@@ -108,7 +108,7 @@ namespace MiriDor
             }
         }
 
-        private void AddDateItem(DeviceInfo deviceInfo, DeviceData data, ListBox List, int intDeviceUseTime, Boolean IsAll = false)
+        private void AddDataItem(DeviceInfo deviceInfo, DeviceData data, ListBox List, int intDeviceUseTime, Boolean IsAll = false)
         {
             DataItem item = new DataItem();
             item.DeviceGlassType = deviceInfo.DeviceGlassType ?? 0;
@@ -239,7 +239,7 @@ namespace MiriDor
             else
                 List.Items.Add(item);
         }
-        private void AddDateItemNull(DeviceInfo temp, ListBox List, Boolean IsAll = false)
+        private void AddDataItemNull(DeviceInfo temp, ListBox List, Boolean IsAll = false)
         {
             DataItem item = new DataItem();
 
@@ -373,10 +373,10 @@ namespace MiriDor
             // calls, the last with an empty array. For 0 devices it makes one call with an empty
             // array.
             int intLoopCount = intTotalCount / intTakeCount + 1;
-            DeviceDataAndMyDeviceUseTime dicDeviceDataAndMyDeviceUseTime = new DeviceDataAndMyDeviceUseTime();
+            DeviceDataAndMyDeviceUseTime deviceDataAndUseTime = new DeviceDataAndMyDeviceUseTime();
 
-            dicDeviceDataAndMyDeviceUseTime.myDeviceData = new List<DeviceData>();
-            dicDeviceDataAndMyDeviceUseTime.myDeviceUseTime = new List<MyDeviceUseTime>();
+            deviceDataAndUseTime.myDeviceData = new List<DeviceData>();
+            deviceDataAndUseTime.myDeviceUseTime = new List<MyDeviceUseTime>();
             for (Int32 i = 0; i < intLoopCount; i++)
             {
                 // A batch whose call throws is skipped. Its devices get no readings and are shown
@@ -386,15 +386,15 @@ namespace MiriDor
                     var temp = Apps.client.DeviceDataTop1ListNew(deviceNoList.Skip(i * intTakeCount).Take(intTakeCount).ToArray());
                     if (temp != null)
                     {
-                        dicDeviceDataAndMyDeviceUseTime.myDeviceData.AddRange(temp.myDeviceData.ToList());
-                        dicDeviceDataAndMyDeviceUseTime.myDeviceUseTime.AddRange(temp.myDeviceUseTime.ToList());
+                        deviceDataAndUseTime.myDeviceData.AddRange(temp.myDeviceData.ToList());
+                        deviceDataAndUseTime.myDeviceUseTime.AddRange(temp.myDeviceUseTime.ToList());
                     }
                 }
                 catch (Exception ex)
                 {
                 }
             }
-            return dicDeviceDataAndMyDeviceUseTime;
+            return deviceDataAndUseTime;
         }
 
 
@@ -405,11 +405,11 @@ namespace MiriDor
 
             List<string> deviceNoList = list.Select(s => s.DeviceNo).ToList();
 
-            dicDeviceDataAndMyDeviceUseTime = getDeviceDataAndMyDeviceUseTime(deviceNoList);
-            if (dicDeviceDataAndMyDeviceUseTime == null) return;
+            deviceDataAndUseTime = getDeviceDataAndMyDeviceUseTime(deviceNoList);
+            if (deviceDataAndUseTime == null) return;
 
-            var item = dicDeviceDataAndMyDeviceUseTime.myDeviceData;
-            var dictUseTime = dicDeviceDataAndMyDeviceUseTime.myDeviceUseTime;
+            var item = deviceDataAndUseTime.myDeviceData;
+            var dictUseTime = deviceDataAndUseTime.myDeviceUseTime;
 
             // The millisecond count is divided as a decimal, so 2500 ms prints as 2.5.
             Console.WriteLine("获取DataListDeviceUseTimeAll" + Convert.ToDecimal(stopw.ElapsedMilliseconds / 1000m).ToString() + "秒");
@@ -438,62 +438,62 @@ namespace MiriDor
                     var deviceUseTime = dictUseTime.Where(s => s.DeviceNo == modeldevice.DeviceNo || s.DeviceNo == modeldevice.DeviceNo.ToLower()).FirstOrDefault();
                     var useTime = deviceUseTime == null ? 0 : deviceUseTime.UseTime;
                     // Live readings are shown only when a reading exists and the status is 1.
-                    // Everything else gets a zero-filled row from AddDateItemNull.
+                    // Everything else gets a zero-filled row from AddDataItemNull.
                     if (modeldeviceData != null && modeldevice.DeviceSatus == 1)
                     {
-                        AddDateItem(modeldevice, modeldeviceData, _listData_All, useTime, true);
+                        AddDataItem(modeldevice, modeldeviceData, _listData_All, useTime, true);
 
                         if (modeldevice.DeviceType == "LCK20")
-                            AddDateItem(modeldevice, modeldeviceData, _listData_LCK20, useTime, false);
+                            AddDataItem(modeldevice, modeldeviceData, _listData_LCK20, useTime, false);
                         else if (modeldevice.DeviceType == "LCK30")
-                            AddDateItem(modeldevice, modeldeviceData, _listData_LCK30, useTime, false);
+                            AddDataItem(modeldevice, modeldeviceData, _listData_LCK30, useTime, false);
                         else if (modeldevice.DeviceType == "LCK40")
-                            AddDateItem(modeldevice, modeldeviceData, _listData_LCK40, useTime, false);
+                            AddDataItem(modeldevice, modeldeviceData, _listData_LCK40, useTime, false);
                         else if (modeldevice.DeviceType == "LCK60")
-                            AddDateItem(modeldevice, modeldeviceData, _listData_LCK60, useTime, false);
+                            AddDataItem(modeldevice, modeldeviceData, _listData_LCK60, useTime, false);
                         else if (modeldevice.DeviceType == "LCH15")
                         {
-                            AddDateItem(modeldevice, modeldeviceData, _listData_LCH15, useTime, false);
+                            AddDataItem(modeldevice, modeldeviceData, _listData_LCH15, useTime, false);
                         }
                         else if (modeldevice.DeviceType == "LCH20")
-                       AddDateItem(modeldevice, modeldeviceData, _listData_LCH20, useTime, false);
+                       AddDataItem(modeldevice, modeldeviceData, _listData_LCH20, useTime, false);
                         else if (modeldevice.DeviceType == "LCH30")
-                            AddDateItem(modeldevice, modeldeviceData, _listData_LCH30, useTime, false);
+                            AddDataItem(modeldevice, modeldeviceData, _listData_LCH30, useTime, false);
                         else if (modeldevice.DeviceType == "LCH15B")
-                            AddDateItem(modeldevice, modeldeviceData, _listData_LCH15B, useTime, false);
+                            AddDataItem(modeldevice, modeldeviceData, _listData_LCH15B, useTime, false);
                         else if (modeldevice.DeviceType == "LCH20B")
-                            AddDateItem(modeldevice, modeldeviceData, _listData_LCH20B, useTime, false);
+                            AddDataItem(modeldevice, modeldeviceData, _listData_LCH20B, useTime, false);
                         else if (modeldevice.DeviceType == "LCH30B")
-                            AddDateItem(modeldevice, modeldeviceData, _listData_LCH30B, useTime, false);
+                            AddDataItem(modeldevice, modeldeviceData, _listData_LCH30B, useTime, false);
                         else if (modeldevice.DeviceType == "LCM08B")
-                            AddDateItem(modeldevice, modeldeviceData, _listData_LCM08B, useTime, false);
+                            AddDataItem(modeldevice, modeldeviceData, _listData_LCM08B, useTime, false);
                         if (modeldevice.DeviceSatus == 1)
                         {
-                            AddDateItem(modeldevice, modeldeviceData, _listData_Online, useTime, false);
+                            AddDataItem(modeldevice, modeldeviceData, _listData_Online, useTime, false);
                         }
                     }
                     else
                     {
-                        AddDateItemNull(modeldevice, _listData_All, true);
-                        if (modeldevice.DeviceType == "LCK20") AddDateItemNull(modeldevice, _listData_LCK20, false);
-                        if (modeldevice.DeviceType == "LCK30") AddDateItemNull(modeldevice, _listData_LCK30, false);
-                        if (modeldevice.DeviceType == "LCK40") AddDateItemNull(modeldevice, _listData_LCK40, false);
-                        if (modeldevice.DeviceType == "LCK60") AddDateItemNull(modeldevice, _listData_LCK60, false);
+                        AddDataItemNull(modeldevice, _listData_All, true);
+                        if (modeldevice.DeviceType == "LCK20") AddDataItemNull(modeldevice, _listData_LCK20, false);
+                        if (modeldevice.DeviceType == "LCK30") AddDataItemNull(modeldevice, _listData_LCK30, false);
+                        if (modeldevice.DeviceType == "LCK40") AddDataItemNull(modeldevice, _listData_LCK40, false);
+                        if (modeldevice.DeviceType == "LCK60") AddDataItemNull(modeldevice, _listData_LCK60, false);
                         if (modeldevice.DeviceType == "LCH15")
                         {
-                            AddDateItemNull(modeldevice, _listData_LCH15, false);
+                            AddDataItemNull(modeldevice, _listData_LCH15, false);
                         }
-                        if (modeldevice.DeviceType == "LCH20") AddDateItemNull(modeldevice, _listData_LCH20, false);
-                        if (modeldevice.DeviceType == "LCH30") AddDateItemNull(modeldevice, _listData_LCH30, false);
-                        if (modeldevice.DeviceType == "LCH15B") AddDateItemNull(modeldevice, _listData_LCH15B, false);
-                        if (modeldevice.DeviceType == "LCH20B") AddDateItemNull(modeldevice, _listData_LCH20B, false);
-                        if (modeldevice.DeviceType == "LCH30B") AddDateItemNull(modeldevice, _listData_LCH30B, false);
-                        if (modeldevice.DeviceType == "LCM08B") AddDateItemNull(modeldevice, _listData_LCM08B, false);
+                        if (modeldevice.DeviceType == "LCH20") AddDataItemNull(modeldevice, _listData_LCH20, false);
+                        if (modeldevice.DeviceType == "LCH30") AddDataItemNull(modeldevice, _listData_LCH30, false);
+                        if (modeldevice.DeviceType == "LCH15B") AddDataItemNull(modeldevice, _listData_LCH15B, false);
+                        if (modeldevice.DeviceType == "LCH20B") AddDataItemNull(modeldevice, _listData_LCH20B, false);
+                        if (modeldevice.DeviceType == "LCH30B") AddDataItemNull(modeldevice, _listData_LCH30B, false);
+                        if (modeldevice.DeviceType == "LCM08B") AddDataItemNull(modeldevice, _listData_LCM08B, false);
                         // An online device with no reading still goes into the online list, as a
                         // zero-filled row.
                         if (modeldevice.DeviceSatus == 1)
                         {
-                            AddDateItemNull(modeldevice, _listData_Online, false);
+                            AddDataItemNull(modeldevice, _listData_Online, false);
                         }
                     }
                     ss1++;

@@ -59,7 +59,7 @@ namespace MiriDor
                 {
                     // Only records which device WinMain should refresh. The assignment itself runs
                     // off the UI thread.
-                    WinMain.needFlasshDeviceNo = strDeviceNo;
+                    WinMain.needFlashDeviceNo = strDeviceNo;
                 });
                 Close();
             }
