@@ -24,29 +24,22 @@ namespace MiriDor
 
         public WinMain( )
         {
-            
-            System.Diagnostics.Stopwatch stopw = new Stopwatch();
-            stopw.Start();
             InitializeComponent();
             desktopAlertManager = new RadDesktopAlertManager(AlertScreenPosition.BottomRight, 5d);
             tb_title.Text = Apps.account.Name;
-            stopw.Restart();
                 // Devices are sorted by number in descending order, and every list is filled in
                 // this order.
                 list = Apps.client.GetDeviceInfoByCustomerID(Apps.account.ID).OrderByDescending(c => c.DeviceNo).ToList();
             // Devices that have never started are asked to initialise their data. The calls are
             // not awaited and their results are not observed.
-            var tt = list.Where(c => c.FirstStartDate == null);
-            foreach (var item in tt)
+            foreach (var item in list.Where(c => c.FirstStartDate == null))
             {
                 Task.Run(() =>
                 {
                     Apps.client.InitDeviceDataAsync(item.DeviceNo);
                 });
             }
-            stopw.Restart();
             UserInitData(list);
-            stopw.Stop();
             LoadErrorLogAndMessageTaskFirst();
             // This local variable is separate from the field thread, which UserInitData uses for
             // UpdateData.
@@ -74,22 +67,22 @@ namespace MiriDor
             }
         }
 
-        private void DeleteDataItem(Image img,ListBox Templistbox)
+        private void DeleteDataItem(Image img, ListBox listBox)
         {
             // Every DeleteDataItem call sends the delete to the service, so one confirmed delete
             // calls it once for each list passed in.
             Apps.client.DeleteDeveceNo(img.Tag.ToString(), Apps.account.ID);
             // Items is copied to an array first because removing from Items while enumerating it
             // would throw.
-            object[] item = new object[Templistbox.Items.Count];
-            Templistbox.Items.CopyTo(item, 0);
+            object[] item = new object[listBox.Items.Count];
+            listBox.Items.CopyTo(item, 0);
             foreach (DataItem di in item)
             {
                 if (di.DeviceNo == img.Tag.ToString())
                 {
                     list.Remove(list.FirstOrDefault(s => s.DeviceNo == di.DeviceNo));
-                    if (Templistbox.Items.Count > 0)
-                       Templistbox.Items.Remove(di);
+                    if (listBox.Items.Count > 0)
+                       listBox.Items.Remove(di);
                 }
             }
         }
@@ -97,18 +90,18 @@ namespace MiriDor
         /// <summary>
         /// Removes the device's rows from this list only; the device stays on the service.
         /// </summary>
-        private void DeleteDataItem(ListBox Templistbox, DataItem dataItem)
+        private void DeleteDataItem(ListBox listBox, DataItem dataItem)
         {
-            object[] item = new object[Templistbox.Items.Count];
-            Templistbox.Items.CopyTo(item, 0);
+            object[] item = new object[listBox.Items.Count];
+            listBox.Items.CopyTo(item, 0);
             foreach (DataItem di in item)
             {
                 if (di.DeviceNo == dataItem.DeviceNo)
-                    Templistbox.Items.Remove(di);
+                    listBox.Items.Remove(di);
             }
         }
 
-        private void AddDataItem(DeviceInfo deviceInfo, DeviceData data, ListBox List, int intDeviceUseTime, Boolean IsAll = false)
+        private void AddDataItem(DeviceInfo deviceInfo, DeviceData data, ListBox listBox, int intDeviceUseTime, Boolean IsAll = false)
         {
             DataItem item = new DataItem();
             item.DeviceGlassType = deviceInfo.DeviceGlassType ?? 0;
@@ -120,7 +113,7 @@ namespace MiriDor
                 // TimeSpan.Days drops the partial day, so a gap of 2 days 23 hours shows "2天". A
                 // reading older than the first start gives a negative value, which is shown as
                 // "0天".
-                int day = System.Convert.ToInt32((data.CreateDate - (DateTime)deviceInfo.FirstStartDate).Days);
+                int day = (data.CreateDate - (DateTime)deviceInfo.FirstStartDate).Days;
                 item.DeviceUseDay = day > 0 ? day + "天" : "0天";
             }
             else
@@ -182,50 +175,50 @@ namespace MiriDor
                 {
                     // This relies on bt_Delete being the direct child of a Grid that is the direct
                     // child of the DataItem. Any other layout makes these casts throw.
-                    Grid grid8 = (Grid)item.bt_Delete.Parent;
-                    DataItem dataItem = (DataItem)grid8.Parent;
-                    Image image2 = (Image)sender;
+                    Grid grid = (Grid)item.bt_Delete.Parent;
+                    DataItem dataItem = (DataItem)grid.Parent;
+                    Image image = (Image)sender;
                     if (dataItem.DeviceType == "LCK20")
-                        DeleteDataItem(image2, _listData_LCK20);
+                        DeleteDataItem(image, _listData_LCK20);
                     else if (dataItem.DeviceType == "LCK30")
-                        DeleteDataItem(image2, _listData_LCK30);
+                        DeleteDataItem(image, _listData_LCK30);
                     else if (dataItem.DeviceType == "LCK40")
-                        DeleteDataItem(image2, _listData_LCK40);
+                        DeleteDataItem(image, _listData_LCK40);
                     else if (dataItem.DeviceType == "LCK60")
-                        DeleteDataItem(image2, _listData_LCK60);
+                        DeleteDataItem(image, _listData_LCK60);
                     else if (dataItem.DeviceType == "LCH15")
-                        DeleteDataItem(image2, _listData_LCH15);
+                        DeleteDataItem(image, _listData_LCH15);
                     else if (dataItem.DeviceType == "LCH20")
-                        DeleteDataItem(image2, _listData_LCH20);
+                        DeleteDataItem(image, _listData_LCH20);
                     else if (dataItem.DeviceType == "LCH30")
-                        DeleteDataItem(image2, _listData_LCH30);
+                        DeleteDataItem(image, _listData_LCH30);
                     else if (dataItem.DeviceType == "LCH15B")
-                        DeleteDataItem(image2, _listData_LCH15B);
+                        DeleteDataItem(image, _listData_LCH15B);
                     else if (dataItem.DeviceType == "LCH20B")
-                        DeleteDataItem(image2, _listData_LCH20B);
+                        DeleteDataItem(image, _listData_LCH20B);
                     else if (dataItem.DeviceType == "LCH30B")
-                        DeleteDataItem(image2, _listData_LCH30B);
+                        DeleteDataItem(image, _listData_LCH30B);
                     else if (dataItem.DeviceType == "LCM08B")
-                        DeleteDataItem(image2, _listData_LCM08B);
+                        DeleteDataItem(image, _listData_LCM08B);
 
-                    DeleteDataItem(image2, _listData_All);
-                    DeleteDataItem(image2, _listData_Online);
-                    DeleteDataItem(image2, _listData_Search);
+                    DeleteDataItem(image, _listData_All);
+                    DeleteDataItem(image, _listData_Online);
+                    DeleteDataItem(image, _listData_Search);
                 });
             };
             item.bt_Remark.MouseUp += (sender, e) =>
             {
                 // The remark handler also finds its row through bt_Delete's parent, not through
                 // bt_Remark's.
-                Grid grid7 = (Grid)item.bt_Delete.Parent;
-                DataItem dataItem2 = (DataItem)grid7.Parent;
-                WinShowMessage win = new WinShowMessage(dataItem2.DeviceNo);
+                Grid grid = (Grid)item.bt_Delete.Parent;
+                DataItem dataItem = (DataItem)grid.Parent;
+                WinShowMessage win = new WinShowMessage(dataItem.DeviceNo);
                 win.Show();
             };
             // An existing row for the device is replaced at its position so the list order stays
             // put. If the number appears twice, only the last match is replaced.
             int NewIndex = 0, DeleteIndex = -1;
-            foreach (DataItem i in List.Items)
+            foreach (DataItem i in listBox.Items)
             {
                 if (i.DeviceNo == deviceInfo.DeviceNo)
                     DeleteIndex = NewIndex;
@@ -233,26 +226,26 @@ namespace MiriDor
             }
             if (DeleteIndex >= 0)
             {
-                List.Items.RemoveAt(DeleteIndex);
-                List.Items.Insert(DeleteIndex, item);
+                listBox.Items.RemoveAt(DeleteIndex);
+                listBox.Items.Insert(DeleteIndex, item);
             }
             else
-                List.Items.Add(item);
+                listBox.Items.Add(item);
         }
-        private void AddDataItemNull(DeviceInfo temp, ListBox List, Boolean IsAll = false)
+        private void AddDataItemNull(DeviceInfo deviceInfo, ListBox listBox, Boolean IsAll = false)
         {
             DataItem item = new DataItem();
 
-            item.DeviceNo = temp.DeviceNo;
-            item.DeviceType = temp.DeviceType;
-            item.DeviceGlassType = temp.DeviceGlassType ?? 0;
+            item.DeviceNo = deviceInfo.DeviceNo;
+            item.DeviceType = deviceInfo.DeviceType;
+            item.DeviceGlassType = deviceInfo.DeviceGlassType ?? 0;
             // Rows without readings always show as offline, whatever the stored status is.
             item.IsOnline = false;
             item.IsNull = true;
-            item.FirstDate = temp.FirstStartDate == null ? "0000-00-00 00:00:00" : ((DateTime)temp.FirstStartDate).ToString("yyyy-MM-dd HH:mm:ss");
-            item.EndDate= temp.LastEndDate == null ? "0000-00-00 00:00:00" :((DateTime)temp.LastEndDate).ToString("yyyy-MM-dd HH:mm:ss");
-            item.OnlyFirstDate = temp.FirstStartDate == null ? "0000-00-00" : ((DateTime)temp.FirstStartDate).ToString("yyyy-MM-dd");
-            item.OnlyEndDate = temp.LastEndDate == null ? "0000-00-00" : ((DateTime)temp.LastEndDate).ToString("yyyy-MM-dd");
+            item.FirstDate = deviceInfo.FirstStartDate == null ? "0000-00-00 00:00:00" : ((DateTime)deviceInfo.FirstStartDate).ToString("yyyy-MM-dd HH:mm:ss");
+            item.EndDate = deviceInfo.LastEndDate.ToString("yyyy-MM-dd HH:mm:ss");
+            item.OnlyFirstDate = deviceInfo.FirstStartDate == null ? "0000-00-00" : ((DateTime)deviceInfo.FirstStartDate).ToString("yyyy-MM-dd");
+            item.OnlyEndDate = deviceInfo.LastEndDate.ToString("yyyy-MM-dd");
 
             item.JuJiaoNoProtectTemp = "0°C";
             item.ShangBaoHuSanGuang = "0cd";
@@ -266,11 +259,11 @@ namespace MiriDor
             item.IsPengZhuang =  "";
             item.IsFindAir = "";
 
-            item.CustomerMessage = CheckCustomerMessage(temp);
-            if (temp.FirstStartDate != null)
+            item.CustomerMessage = CheckCustomerMessage(deviceInfo);
+            if (deviceInfo.FirstStartDate != null)
             {
                 // Rows without a reading count days up to LastEndDate, not up to a reading time.
-                int day = System.Convert.ToInt32((temp.LastEndDate - (DateTime)temp.FirstStartDate).Days);
+                int day = (deviceInfo.LastEndDate - (DateTime)deviceInfo.FirstStartDate).Days;
                 item.DeviceUseDay = day > 0 ? day + "天" : "0天";
             }
             else
@@ -284,66 +277,66 @@ namespace MiriDor
                     dicDevicesLog.Remove(item.DeviceNo);
 
                 }
-                dicDevicesLog.Add(Convert.ToString(item.DeviceNo), item);
+                dicDevicesLog.Add(item.DeviceNo, item);
             }
 
-            getDataItemClearedByDeviceTypeWith0(temp.DeviceType, ref item);
+            getDataItemClearedByDeviceTypeWith0(deviceInfo.DeviceType, ref item);
             fillGrayLeftLabelByDeviceType();
             item.bt_Delete.MouseUp += (sender, e) =>
             {
                 Apps.Confirm("确定要删除这条数据吗？", () =>
                 {
-                    Grid grid9 = (Grid)item.bt_Delete.Parent;
-                    DataItem dataItem3 = (DataItem)grid9.Parent;
-                    Image image3 = (Image)sender;
-                    if (dataItem3.DeviceType == "LCK20")
-                        DeleteDataItem(image3, _listData_LCK20);
-                    else if (dataItem3.DeviceType == "LCK30")
-                        DeleteDataItem(image3, _listData_LCK30);
-                    else if (dataItem3.DeviceType == "LCK40")
-                        DeleteDataItem(image3, _listData_LCK40);
-                    else if (dataItem3.DeviceType == "LCK60")
-                        DeleteDataItem(image3, _listData_LCK60);
-                    else if (dataItem3.DeviceType == "LCH15")
-                        DeleteDataItem(image3, _listData_LCH15);
-                    else if (dataItem3.DeviceType == "LCH20")
-                        DeleteDataItem(image3, _listData_LCH20);
-                    else if (dataItem3.DeviceType == "LCH30")
-                        DeleteDataItem(image3, _listData_LCH30);
-                    else if (dataItem3.DeviceType == "LCH15B")
-                        DeleteDataItem(image3, _listData_LCH15B);
-                    else if (dataItem3.DeviceType == "LCH20B")
-                        DeleteDataItem(image3, _listData_LCH20B);
-                    else if (dataItem3.DeviceType == "LCH30B")
-                        DeleteDataItem(image3, _listData_LCH30B);
-                    else if (dataItem3.DeviceType == "LCM08B")
-                        DeleteDataItem(image3, _listData_LCM08B);
-                    DeleteDataItem(image3, _listData_All);
-                    DeleteDataItem(image3, _listData_Online);
-                    DeleteDataItem(image3, _listData_Search);
+                    Grid grid = (Grid)item.bt_Delete.Parent;
+                    DataItem dataItem = (DataItem)grid.Parent;
+                    Image image = (Image)sender;
+                    if (dataItem.DeviceType == "LCK20")
+                        DeleteDataItem(image, _listData_LCK20);
+                    else if (dataItem.DeviceType == "LCK30")
+                        DeleteDataItem(image, _listData_LCK30);
+                    else if (dataItem.DeviceType == "LCK40")
+                        DeleteDataItem(image, _listData_LCK40);
+                    else if (dataItem.DeviceType == "LCK60")
+                        DeleteDataItem(image, _listData_LCK60);
+                    else if (dataItem.DeviceType == "LCH15")
+                        DeleteDataItem(image, _listData_LCH15);
+                    else if (dataItem.DeviceType == "LCH20")
+                        DeleteDataItem(image, _listData_LCH20);
+                    else if (dataItem.DeviceType == "LCH30")
+                        DeleteDataItem(image, _listData_LCH30);
+                    else if (dataItem.DeviceType == "LCH15B")
+                        DeleteDataItem(image, _listData_LCH15B);
+                    else if (dataItem.DeviceType == "LCH20B")
+                        DeleteDataItem(image, _listData_LCH20B);
+                    else if (dataItem.DeviceType == "LCH30B")
+                        DeleteDataItem(image, _listData_LCH30B);
+                    else if (dataItem.DeviceType == "LCM08B")
+                        DeleteDataItem(image, _listData_LCM08B);
+                    DeleteDataItem(image, _listData_All);
+                    DeleteDataItem(image, _listData_Online);
+                    DeleteDataItem(image, _listData_Search);
                 });
             };
             item.bt_Remark.MouseUp += (sender, e) =>
             {
-                Grid grid8 = (Grid)item.bt_Delete.Parent;
-                DataItem dataItem2 = (DataItem)grid8.Parent;
-                WinShowMessage win = new WinShowMessage(dataItem2.DeviceNo);
+                Grid grid = (Grid)item.bt_Delete.Parent;
+                DataItem dataItem = (DataItem)grid.Parent;
+                WinShowMessage win = new WinShowMessage(dataItem.DeviceNo);
                 win.Show();
             };
             int NewIndex = 0, DeleteIndex = -1;
-            foreach (DataItem i in List.Items)
+            foreach (DataItem i in listBox.Items)
             {
-                if (i.DeviceNo == temp.DeviceNo)
+                if (i.DeviceNo == deviceInfo.DeviceNo)
                     DeleteIndex = NewIndex;
                 NewIndex++;
             }
             if (DeleteIndex >= 0)
             {
-                List.Items.RemoveAt(DeleteIndex);
-                List.Items.Insert(DeleteIndex, item);
+                listBox.Items.RemoveAt(DeleteIndex);
+                listBox.Items.Insert(DeleteIndex, item);
             }
             else
-                List.Items.Add(item);
+                listBox.Items.Add(item);
         }
 
         private string CheckCustomerMessage(DeviceInfo item)
@@ -377,7 +370,7 @@ namespace MiriDor
 
             deviceDataAndUseTime.myDeviceData = new List<DeviceData>();
             deviceDataAndUseTime.myDeviceUseTime = new List<MyDeviceUseTime>();
-            for (Int32 i = 0; i < intLoopCount; i++)
+            for (int i = 0; i < intLoopCount; i++)
             {
                 // A batch whose call throws is skipped. Its devices get no readings and are shown
                 // later as zero-filled rows.
@@ -408,12 +401,11 @@ namespace MiriDor
             deviceDataAndUseTime = getDeviceDataAndMyDeviceUseTime(deviceNoList);
             if (deviceDataAndUseTime == null) return;
 
-            var item = deviceDataAndUseTime.myDeviceData;
-            var dictUseTime = deviceDataAndUseTime.myDeviceUseTime;
+            var deviceDataList = deviceDataAndUseTime.myDeviceData;
+            var useTimeList = deviceDataAndUseTime.myDeviceUseTime;
 
             // The millisecond count is divided as a decimal, so 2500 ms prints as 2.5.
-            Console.WriteLine("获取DataListDeviceUseTimeAll" + Convert.ToDecimal(stopw.ElapsedMilliseconds / 1000m).ToString() + "秒");
-            stopw.Restart();
+            Console.WriteLine("获取DataListDeviceUseTimeAll" + (stopw.ElapsedMilliseconds / 1000m).ToString() + "秒");
             _listData_All.Items.Clear();
             _listData_LCK20.Items.Clear();
             _listData_LCK30.Items.Clear();
@@ -428,14 +420,13 @@ namespace MiriDor
             _listData_LCM08B.Items.Clear();
             _listData_Online.Items.Clear();
             _listData_Search.Items.Clear();
-            int ss1 = 0;
-            if (item != null)
+            if (deviceDataList != null)
             {
                 foreach (var modeldevice in list)
                 {
                     // A reading matches the device number either as stored or in lower case.
-                    var modeldeviceData = item.FirstOrDefault(s => s.DeviceNo == modeldevice.DeviceNo || s.DeviceNo == modeldevice.DeviceNo.ToLower());
-                    var deviceUseTime = dictUseTime.Where(s => s.DeviceNo == modeldevice.DeviceNo || s.DeviceNo == modeldevice.DeviceNo.ToLower()).FirstOrDefault();
+                    var modeldeviceData = deviceDataList.FirstOrDefault(s => s.DeviceNo == modeldevice.DeviceNo || s.DeviceNo == modeldevice.DeviceNo.ToLower());
+                    var deviceUseTime = useTimeList.Where(s => s.DeviceNo == modeldevice.DeviceNo || s.DeviceNo == modeldevice.DeviceNo.ToLower()).FirstOrDefault();
                     var useTime = deviceUseTime == null ? 0 : deviceUseTime.UseTime;
                     // Live readings are shown only when a reading exists and the status is 1.
                     // Everything else gets a zero-filled row from AddDataItemNull.
@@ -496,13 +487,12 @@ namespace MiriDor
                             AddDataItemNull(modeldevice, _listData_Online, false);
                         }
                     }
-                    ss1++;
                 }
             }
             // The UpdateData thread is started at most once, even if this method runs again.
             if (thread == null)
             {
-                thread = new System.Threading.Thread((System.Threading.ThreadStart)UpdateData);
+                thread = new Thread(UpdateData);
                 thread.Start();
             }
             // Each call schedules one check that runs two minutes later on a pool thread.
@@ -517,9 +507,9 @@ namespace MiriDor
         public void UpdateRemoveSelfList()
         {
             List<DeviceInfo> list = Apps.client.GetDeviceInfoByCustomerID(Apps.account.ID).OrderByDescending(c => c.DeviceNo).ToList();
-            int[] intArray = ((IEnumerable<int>)Apps.client.DeviceIdListByCustomerId(Apps.account.ID, strLastDeviceType)).ToArray();
+            int[] intArray = Apps.client.DeviceIdListByCustomerId(Apps.account.ID, strLastDeviceType);
             // The IDs are sent as one comma-separated string, e.g. [3, 7, 12] becomes "3,7,12".
-            string strArray = string.Join(",", (IEnumerable<int>)intArray);
+            string strArray = string.Join(",", intArray);
             var devices = Apps.client.DeviceDataTop1ListByStrListId(strArray);
             // Only devices with status 0 are passed on. Nothing is done when there are none.
             var removeList = list.Where(s => s.DeviceSatus == 0).ToList();
