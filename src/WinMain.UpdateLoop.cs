@@ -76,9 +76,9 @@ namespace MiriDor
                             // "(". For example, "LCK30在线设备(4)" becomes "LCK30在线设备(6)" when the
                             // list holds 6 items. The header must already contain "(", because
                             // IndexOf returns -1 otherwise and Substring throws.
-                            String stronlineHeaderx = tab_Online.Header.ToString();
-                            int intlineHeader = stronlineHeaderx.IndexOf("(");
-                            tab_Online.Header = stronlineHeaderx.Substring(0, intlineHeader) + "(" + _listData_Online.Items.Count.ToString() + ")";
+                            String strOnlineHeader = tab_Online.Header.ToString();
+                            int intOnlineHeader = strOnlineHeader.IndexOf("(");
+                            tab_Online.Header = strOnlineHeader.Substring(0, intOnlineHeader) + "(" + _listData_Online.Items.Count.ToString() + ")";
                             tempListBox = _listData_Online;
                         }
                         else if (item.Header.ToString().Contains("LCK20"))
@@ -207,7 +207,7 @@ namespace MiriDor
 
                                 // If several rows come back for one device, the newest CreateDate
                                 // wins.
-                                LCService.DeviceData data = DataList.Where(s => s.DeviceNo == deviceNo).OrderByDescending(c => c.CreateDate).ToList().FirstOrDefault();
+                                LCService.DeviceData data = DataList.Where(s => s.DeviceNo == deviceNo).OrderByDescending(c => c.CreateDate).FirstOrDefault();
 
                                 if (data != null)
                                 {
@@ -335,11 +335,11 @@ namespace MiriDor
                         {
                             // This loop also runs once. Devices with status 0 are removed from the
                             // online lists before devices with status 1 are added.
-                            List<LCService.DeviceInfo> test2 = list.Where(s => s.DeviceSatus == 0).ToList();
+                            List<LCService.DeviceInfo> offList = list.Where(s => s.DeviceSatus == 0).ToList();
 
-                            if (test2.Count > 0)
+                            if (offList.Count > 0)
                             {
-                                RemoveOnlineItemByDeviceData(DataList, test2);
+                                RemoveOnlineItemByDeviceData(DataList, offList);
                             }
 
                             break;
@@ -447,18 +447,15 @@ namespace MiriDor
                                     {
                                         if (tempDeviceInfo.DeviceGlassType == 0)
                                         {
-                                            double dv = Convert.ToDouble(Convert.ToDouble(data.Focus) * 4);
-                                            tb_selectRuler.Text = Convert.ToDouble(dv).ToString("0.00") + "mm";
+                                            tb_selectRuler.Text = (data.Focus * 4).ToString("0.00") + "mm";
                                         }
                                         else if (tempDeviceInfo.DeviceGlassType == 1)
                                         {
-                                            double dv = Convert.ToDouble(Convert.ToDouble(data.Focus) * 6.25);
-                                            tb_selectRuler.Text = Convert.ToDouble(dv).ToString("0.00") + "mm";
+                                            tb_selectRuler.Text = (data.Focus * 6.25).ToString("0.00") + "mm";
                                         }
                                         else if (tempDeviceInfo.DeviceGlassType == 2)
                                         {
-                                            double dv = Convert.ToDouble(Convert.ToDouble(data.Focus) * 9);
-                                            tb_selectRuler.Text = Convert.ToDouble(dv).ToString("0.00") + "mm";
+                                            tb_selectRuler.Text = (data.Focus * 9).ToString("0.00") + "mm";
                                         }
                                     }
                                     else if (tempDeviceInfo.DeviceType == "LCH15" ||
@@ -471,18 +468,15 @@ namespace MiriDor
                                     {
                                         if (tempDeviceInfo.DeviceGlassType == 0)
                                         {
-                                            double dv = Convert.ToDouble(data.Focus * 4.5);
-                                            tb_selectRuler.Text = Convert.ToDouble(dv).ToString("0.00") + "mm";
+                                            tb_selectRuler.Text = (data.Focus * 4.5).ToString("0.00") + "mm";
                                         }
                                         else if (tempDeviceInfo.DeviceGlassType == 1)
                                         {
-                                            double dv = Convert.ToDouble(data.Focus * 6.5);
-                                            tb_selectRuler.Text = Convert.ToDouble(dv).ToString("0.00") + "mm";
+                                            tb_selectRuler.Text = (data.Focus * 6.5).ToString("0.00") + "mm";
                                         }
                                         else if (tempDeviceInfo.DeviceGlassType == 2)
                                         {
-                                            double dv = Convert.ToDouble(data.Focus * 7.5);
-                                            tb_selectRuler.Text = Convert.ToDouble(dv).ToString("0.00") + "mm";
+                                            tb_selectRuler.Text = (data.Focus * 7.5).ToString("0.00") + "mm";
                                         }
                                     }
 
@@ -535,51 +529,51 @@ namespace MiriDor
                                     // different order with the same result.
                                     if (data.IsQieGe == 0)
                                     {
-                                        tb_selectQieGeTemp.Foreground = (System.Windows.Media.Brush)System.Windows.Media.Brushes.Green;
+                                        tb_selectQieGeTemp.Foreground = System.Windows.Media.Brushes.Green;
                                     }
                                     else if (data.IsQieGe == 2)
                                     {
-                                        tb_selectQieGeTemp.Foreground = (System.Windows.Media.Brush)System.Windows.Media.Brushes.Red;
+                                        tb_selectQieGeTemp.Foreground = System.Windows.Media.Brushes.Red;
                                     }
                                     else if (data.IsQieGe == 1)
                                     {
-                                        tb_selectQieGeTemp.Foreground = (System.Windows.Media.Brush)System.Windows.Media.Brushes.Orange;
+                                        tb_selectQieGeTemp.Foreground = System.Windows.Media.Brushes.Orange;
                                     }
                                     if (data.IsJuJiao == 0)
                                     {
-                                        tb_selectJuJiaoTemp.Foreground = (System.Windows.Media.Brush)System.Windows.Media.Brushes.Green;
+                                        tb_selectJuJiaoTemp.Foreground = System.Windows.Media.Brushes.Green;
                                     }
                                     else if (data.IsJuJiao == 2)
                                     {
-                                        tb_selectJuJiaoTemp.Foreground = (System.Windows.Media.Brush)System.Windows.Media.Brushes.Red;
+                                        tb_selectJuJiaoTemp.Foreground = System.Windows.Media.Brushes.Red;
                                     }
                                     else if (data.IsJuJiao == 1)
                                     {
-                                        tb_selectJuJiaoTemp.Foreground = (System.Windows.Media.Brush)System.Windows.Media.Brushes.Orange;
+                                        tb_selectJuJiaoTemp.Foreground = System.Windows.Media.Brushes.Orange;
                                     }
                                     if (data.IsZunZhi == 0)
                                     {
-                                        tb_selectZhunZhiTemp.Foreground = (System.Windows.Media.Brush)System.Windows.Media.Brushes.Green;
+                                        tb_selectZhunZhiTemp.Foreground = System.Windows.Media.Brushes.Green;
                                     }
                                     else if (data.IsZunZhi == 2)
                                     {
-                                        tb_selectZhunZhiTemp.Foreground = (System.Windows.Media.Brush)System.Windows.Media.Brushes.Red;
+                                        tb_selectZhunZhiTemp.Foreground = System.Windows.Media.Brushes.Red;
                                     }
                                     else if (data.IsZunZhi == 1)
                                     {
-                                        tb_selectZhunZhiTemp.Foreground = (System.Windows.Media.Brush)System.Windows.Media.Brushes.Orange;
+                                        tb_selectZhunZhiTemp.Foreground = System.Windows.Media.Brushes.Orange;
                                     }
                                     if (data.IsJJNP == 0)
                                     {
-                                        tb_selectJuJiaoNoProtectTemp.Foreground = (System.Windows.Media.Brush)System.Windows.Media.Brushes.Green;
+                                        tb_selectJuJiaoNoProtectTemp.Foreground = System.Windows.Media.Brushes.Green;
                                     }
                                     else if (data.IsJJNP == 2)
                                     {
-                                        tb_selectJuJiaoNoProtectTemp.Foreground = (System.Windows.Media.Brush)System.Windows.Media.Brushes.Red;
+                                        tb_selectJuJiaoNoProtectTemp.Foreground = System.Windows.Media.Brushes.Red;
                                     }
                                     else if (data.IsJJNP == 1)
                                     {
-                                        tb_selectJuJiaoNoProtectTemp.Foreground = (System.Windows.Media.Brush)System.Windows.Media.Brushes.Orange;
+                                        tb_selectJuJiaoNoProtectTemp.Foreground = System.Windows.Media.Brushes.Orange;
                                     }
                                     // The timestamp shown is that of the newest data row.
                                     tb_selectData.Text = data.CreateDate.ToString("yyyy-MM-dd HH:mm:ss");
@@ -631,11 +625,10 @@ namespace MiriDor
                         LoadErrorMessageTask(strThisLastDeviceNo, strThisLastDeviceType);
                     });
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
                     // Any exception abandons only the current pass, and the loop then starts the
                     // next one.
-                    string test = ex.Message + ex.InnerException + "";
                 }
             }
         }
