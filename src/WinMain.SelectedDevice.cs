@@ -76,22 +76,22 @@ namespace MiriDor
                             if (data.DeviceType == "LCH15B" || data.DeviceType == "LCH20B" || data.DeviceType == "LCH30B")
                             {
                                 if (data.DeviceGlassType == 0)
-                                    tb_selectRuler.Text = Convert.ToDouble(Convert.ToDouble(data.Ruler) * 4).ToString("0.00") + "mm";
+                                    tb_selectRuler.Text = (Convert.ToDouble(data.Ruler) * 4).ToString("0.00") + "mm";
                                 else if (data.DeviceGlassType == 1)
-                                    tb_selectRuler.Text = Convert.ToDouble(Convert.ToDouble(data.Ruler) * 6.25).ToString("0.00") + "mm";
+                                    tb_selectRuler.Text = (Convert.ToDouble(data.Ruler) * 6.25).ToString("0.00") + "mm";
                                 else if (data.DeviceGlassType == 2)
-                                    tb_selectRuler.Text = Convert.ToDouble(Convert.ToDouble(data.Ruler) * 9).ToString("0.00") + "mm";
+                                    tb_selectRuler.Text = (Convert.ToDouble(data.Ruler) * 9).ToString("0.00") + "mm";
                             }
                             else if (data.DeviceType == "LCH15" || data.DeviceType == "LCH20" || data.DeviceType == "LCH30" ||
                                     data.DeviceType == "LCK20" || data.DeviceType == "LCK30" || data.DeviceType == "LCK40" ||
                                     data.DeviceType == "LCK60")
                             {
                                 if (data.DeviceGlassType == 0)
-                                    tb_selectRuler.Text = Convert.ToDouble(Convert.ToDouble(data.Ruler) * 4.5).ToString("0.00") + "mm";
+                                    tb_selectRuler.Text = (Convert.ToDouble(data.Ruler) * 4.5).ToString("0.00") + "mm";
                                 else if (data.DeviceGlassType == 1)
-                                    tb_selectRuler.Text = Convert.ToDouble(Convert.ToDouble(data.Ruler) * 6.5).ToString("0.00") + "mm";
+                                    tb_selectRuler.Text = (Convert.ToDouble(data.Ruler) * 6.5).ToString("0.00") + "mm";
                                 else if (data.DeviceGlassType == 2)
-                                    tb_selectRuler.Text = Convert.ToDouble(Convert.ToDouble(data.Ruler) * 7.5).ToString("0.00") + "mm";
+                                    tb_selectRuler.Text = (Convert.ToDouble(data.Ruler) * 7.5).ToString("0.00") + "mm";
                             }
                             // Only this exact text counts as closed; any other value, including
                             // null or empty, is shown as open in red.
@@ -502,13 +502,12 @@ namespace MiriDor
                 }
                 foreach (DataItem item in devicesTemp.Items)
                 {
-                    DataItem data1 = (DataItem)item;
-                    if (data1.DeviceNo == strThisDeviceNo)
+                    if (item.DeviceNo == strThisDeviceNo)
                     {
                         // The online display is refreshed only for the item matching the selected
                         // device.
-                        data1.ShowIsOnline(data1.IsOnline);
-                        if (data1.IsOnline)
+                        item.ShowIsOnline(item.IsOnline);
+                        if (item.IsOnline)
                             fillGreenLeftLabelByDeviceType();
                         else fillGrayLeftLabelByDeviceType();
                     }
