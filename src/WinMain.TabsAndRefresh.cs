@@ -171,94 +171,87 @@ namespace MiriDor
             }
             // The pending device number is copied and cleared before any service call, so each
             // request is handled at most once, even when a later step returns early or throws.
-            string t1 = needFlashDeviceNo;
+            string deviceNo = needFlashDeviceNo;
             needFlashDeviceNo = "";
 
-            var r1 = Apps.client.GetDeviceInfoByCustomerID(Apps.account.ID);
-            var mylist = r1.OrderByDescending(c => c.DeviceNo).ToList();
+            var deviceInfoList = Apps.client.GetDeviceInfoByCustomerID(Apps.account.ID).OrderByDescending(c => c.DeviceNo).ToList();
             // Only devices in the customer's own list are refreshed; if the number is not found,
-            // job1 is null and nothing is added.
-            var job1 = mylist.Where(s => s.DeviceNo == t1)
+            // deviceInfo is null and nothing is added.
+            var deviceInfo = deviceInfoList.Where(s => s.DeviceNo == deviceNo)
                     .FirstOrDefault();
 
-            string t2 = t1;
-            string[] deviceNoList1 = new string[]
-            {
-                t2
-            };
             // 获得指定设备的数据
-            DeviceDataAndMyDeviceUseTime deviceDataAndUseTime = getDeviceDataAndMyDeviceUseTime(deviceNoList1.ToList());
+            DeviceDataAndMyDeviceUseTime deviceDataAndUseTime = getDeviceDataAndMyDeviceUseTime(new List<string> { deviceNo });
             // A null result leaves every tab as it was.
             if (deviceDataAndUseTime == null) return;
-            var List1 = deviceDataAndUseTime.myDeviceData;
-            var List2 = deviceDataAndUseTime.myDeviceUseTime;
-            int useTime = 0;
+            var deviceDataList = deviceDataAndUseTime.myDeviceData;
+            var useTimeList = deviceDataAndUseTime.myDeviceUseTime;
 
-            if (List1 != null && job1 != null)
+            if (deviceDataList != null && deviceInfo != null)
             {
                 // Device numbers are compared without regard to case here, while the tab routing
                 // below compares DeviceType exactly.
-                var obj1 = List1.FirstOrDefault(s => s.DeviceNo.ToLower() == t2.ToLower());
-                var obj2 = List2.Where(s => s.DeviceNo.ToLower() == t2.ToLower()).FirstOrDefault();
+                var deviceData = deviceDataList.FirstOrDefault(s => s.DeviceNo.ToLower() == deviceNo.ToLower());
+                var deviceUseTime = useTimeList.Where(s => s.DeviceNo.ToLower() == deviceNo.ToLower()).FirstOrDefault();
                 // A device with no use-time record is shown with a use time of 0.
-                int v2 = obj2 == null ? 0 : obj2.UseTime;
+                int useTime = deviceUseTime == null ? 0 : deviceUseTime.UseTime;
 
-                if (obj1 != null)
+                if (deviceData != null)
                 {
                     // The All tab always receives the item. A model tab receives it only when
                     // DeviceType matches one of the listed names exactly, so any other type
                     // appears in All alone.
-                    AddDataItem(job1, obj1, _listData_All, v2, true);
-                    if (job1.DeviceType == "LCK20")
-                        AddDataItem(job1, obj1, _listData_LCK20, v2);
-                    if (job1.DeviceType == "LCK30")
-                        AddDataItem(job1, obj1, _listData_LCK30, v2);
-                    if (job1.DeviceType == "LCK40")
-                        AddDataItem(job1, obj1, _listData_LCK40, v2);
-                    if (job1.DeviceType == "LCK60")
-                        AddDataItem(job1, obj1, _listData_LCK60, v2);
-                    if (job1.DeviceType == "LCH15")
-                        AddDataItem(job1, obj1, _listData_LCH15, v2);
-                    if (job1.DeviceType == "LCH20")
-                        AddDataItem(job1, obj1, _listData_LCH20, v2);
-                    if (job1.DeviceType == "LCH30")
-                        AddDataItem(job1, obj1, _listData_LCH30, v2);
-                    if (job1.DeviceType == "LCH15B")
-                        AddDataItem(job1, obj1, _listData_LCH15B, v2);
-                    if (job1.DeviceType == "LCH20B")
-                        AddDataItem(job1, obj1, _listData_LCH20B, v2);
-                    if (job1.DeviceType == "LCH30B")
-                        AddDataItem(job1, obj1, _listData_LCH30B, v2);
-                    if (job1.DeviceType == "LCM08B")
-                        AddDataItem(job1, obj1, _listData_LCM08B, v2);
+                    AddDataItem(deviceInfo, deviceData, _listData_All, useTime, true);
+                    if (deviceInfo.DeviceType == "LCK20")
+                        AddDataItem(deviceInfo, deviceData, _listData_LCK20, useTime);
+                    if (deviceInfo.DeviceType == "LCK30")
+                        AddDataItem(deviceInfo, deviceData, _listData_LCK30, useTime);
+                    if (deviceInfo.DeviceType == "LCK40")
+                        AddDataItem(deviceInfo, deviceData, _listData_LCK40, useTime);
+                    if (deviceInfo.DeviceType == "LCK60")
+                        AddDataItem(deviceInfo, deviceData, _listData_LCK60, useTime);
+                    if (deviceInfo.DeviceType == "LCH15")
+                        AddDataItem(deviceInfo, deviceData, _listData_LCH15, useTime);
+                    if (deviceInfo.DeviceType == "LCH20")
+                        AddDataItem(deviceInfo, deviceData, _listData_LCH20, useTime);
+                    if (deviceInfo.DeviceType == "LCH30")
+                        AddDataItem(deviceInfo, deviceData, _listData_LCH30, useTime);
+                    if (deviceInfo.DeviceType == "LCH15B")
+                        AddDataItem(deviceInfo, deviceData, _listData_LCH15B, useTime);
+                    if (deviceInfo.DeviceType == "LCH20B")
+                        AddDataItem(deviceInfo, deviceData, _listData_LCH20B, useTime);
+                    if (deviceInfo.DeviceType == "LCH30B")
+                        AddDataItem(deviceInfo, deviceData, _listData_LCH30B, useTime);
+                    if (deviceInfo.DeviceType == "LCM08B")
+                        AddDataItem(deviceInfo, deviceData, _listData_LCM08B, useTime);
                 }
                 else
                 {
                     // A device with no reading yet still gets a placeholder row, routed to the
                     // same tabs.
-                    AddDataItemNull(job1, _listData_All, true);
-                    if (job1.DeviceType == "LCK20")
-                        AddDataItemNull(job1, _listData_LCK20);
-                    if (job1.DeviceType == "LCK30")
-                        AddDataItemNull(job1, _listData_LCK30);
-                    if (job1.DeviceType == "LCK40")
-                        AddDataItemNull(job1, _listData_LCK40);
-                    if (job1.DeviceType == "LCK60")
-                        AddDataItemNull(job1, _listData_LCK60);
-                    if (job1.DeviceType == "LCH15")
-                        AddDataItemNull(job1, _listData_LCH15);
-                    if (job1.DeviceType == "LCH20")
-                        AddDataItemNull(job1, _listData_LCH20);
-                    if (job1.DeviceType == "LCH30")
-                        AddDataItemNull(job1, _listData_LCH30);
-                    if (job1.DeviceType == "LCH15B")
-                        AddDataItemNull(job1, _listData_LCH15B);
-                    if (job1.DeviceType == "LCH20B")
-                        AddDataItemNull(job1, _listData_LCH20B);
-                    if (job1.DeviceType == "LCH30B")
-                        AddDataItemNull(job1, _listData_LCH30B);
-                    if (job1.DeviceType == "LCM08B")
-                        AddDataItemNull(job1, _listData_LCM08B);
+                    AddDataItemNull(deviceInfo, _listData_All, true);
+                    if (deviceInfo.DeviceType == "LCK20")
+                        AddDataItemNull(deviceInfo, _listData_LCK20);
+                    if (deviceInfo.DeviceType == "LCK30")
+                        AddDataItemNull(deviceInfo, _listData_LCK30);
+                    if (deviceInfo.DeviceType == "LCK40")
+                        AddDataItemNull(deviceInfo, _listData_LCK40);
+                    if (deviceInfo.DeviceType == "LCK60")
+                        AddDataItemNull(deviceInfo, _listData_LCK60);
+                    if (deviceInfo.DeviceType == "LCH15")
+                        AddDataItemNull(deviceInfo, _listData_LCH15);
+                    if (deviceInfo.DeviceType == "LCH20")
+                        AddDataItemNull(deviceInfo, _listData_LCH20);
+                    if (deviceInfo.DeviceType == "LCH30")
+                        AddDataItemNull(deviceInfo, _listData_LCH30);
+                    if (deviceInfo.DeviceType == "LCH15B")
+                        AddDataItemNull(deviceInfo, _listData_LCH15B);
+                    if (deviceInfo.DeviceType == "LCH20B")
+                        AddDataItemNull(deviceInfo, _listData_LCH20B);
+                    if (deviceInfo.DeviceType == "LCH30B")
+                        AddDataItemNull(deviceInfo, _listData_LCH30B);
+                    if (deviceInfo.DeviceType == "LCM08B")
+                        AddDataItemNull(deviceInfo, _listData_LCM08B);
                 }
             }
 
@@ -288,8 +281,7 @@ namespace MiriDor
             int useTime = useTimeItem == null ? 0 : useTimeItem.UseTime;
             if (deviceData != null && deviceInfo != null)
             {
-                DataItem dataitem = new DataItem();
-                dataitem = getDataItemByDeviceData(deviceData, dataitem, deviceInfo, useTime);
+                DataItem dataitem = getDataItemByDeviceData(deviceData, new DataItem(), deviceInfo, useTime);
                 // The single row is replaced rather than added to, so the search list keeps
                 // exactly one item.
                 _listData_Search.Items.Clear();
