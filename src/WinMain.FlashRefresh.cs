@@ -11,7 +11,6 @@ namespace MiriDor
 {
     public partial class WinMain : RadWindow
     {
-        #region 變量
         private async void FlashDeviceRefreshLoop()
         {
             while (true)
@@ -29,12 +28,12 @@ namespace MiriDor
                         // The request is copied and cleared before any service call, so each
                         // flagged device is handled once. If a later call throws, that request is
                         // not retried.
-                        string tempNeedFlashDeviceNo = needFlashDeviceNo;
+                        string deviceNo = needFlashDeviceNo;
                         needFlashDeviceNo = "";
-                        List<LCService.DeviceInfo> di = Apps.client.GetDeviceInfoByCustomerID(Apps.account.ID).OrderByDescending(c => c.DeviceNo).ToList();
-                        LCService.DeviceInfo dd = di.Where(s => s.DeviceNo == tempNeedFlashDeviceNo).FirstOrDefault();
+                        List<LCService.DeviceInfo> deviceInfoList = Apps.client.GetDeviceInfoByCustomerID(Apps.account.ID).OrderByDescending(c => c.DeviceNo).ToList();
+                        LCService.DeviceInfo deviceInfo = deviceInfoList.Where(s => s.DeviceNo == deviceNo).FirstOrDefault();
 
-                        string[] DeviceNoArray = new string[] { tempNeedFlashDeviceNo };
+                        string[] DeviceNoArray = new string[] { deviceNo };
                         // This one device's data goes to a local of the same name, so the shared
                         // cache of every device's use time stays whole.
                         DeviceDataAndMyDeviceUseTime deviceDataAndUseTime = getDeviceDataAndMyDeviceUseTime(DeviceNoArray.ToList());
@@ -44,47 +43,47 @@ namespace MiriDor
 
                         int UseTime = 0;
 
-                        // dd is null when the device is not among the customer's devices; nothing
+                        // deviceInfo is null when the device is not among the customer's devices; nothing
                         // is refreshed then.
-                        if (DataList != null && dd != null)
+                        if (DataList != null && deviceInfo != null)
                         {
-                            LCService.DeviceData datum = DataList.Where(s => s.DeviceNo.ToLower() == tempNeedFlashDeviceNo.ToLower()).FirstOrDefault();
-                            LCService.MyDeviceUseTime myDeviceUseTimeItem = myDeviceUseTime.Where(s => s.DeviceNo.ToLower() == tempNeedFlashDeviceNo.ToLower()).FirstOrDefault();
+                            LCService.DeviceData datum = DataList.Where(s => s.DeviceNo.ToLower() == deviceNo.ToLower()).FirstOrDefault();
+                            LCService.MyDeviceUseTime myDeviceUseTimeItem = myDeviceUseTime.Where(s => s.DeviceNo.ToLower() == deviceNo.ToLower()).FirstOrDefault();
                             UseTime = myDeviceUseTimeItem == null ? 0 : myDeviceUseTimeItem.UseTime;
 
                             if (datum != null)
                             {
                                 // The All list gets true and each per-model list gets false. A
                                 // device type not named below updates only the All list.
-                                AddDataItem(dd, datum, _listData_All, UseTime, true);
-                                if (dd.DeviceType == "LCK20") AddDataItem(dd, datum, _listData_LCK20, UseTime, false);
-                                else if (dd.DeviceType == "LCK30") AddDataItem(dd, datum, _listData_LCK30, UseTime, false);
-                                else if (dd.DeviceType == "LCK40") AddDataItem(dd, datum, _listData_LCK40, UseTime, false);
-                                else if (dd.DeviceType == "LCK60") AddDataItem(dd, datum, _listData_LCK60, UseTime, false);
-                                else if (dd.DeviceType == "LCH15") AddDataItem(dd, datum, _listData_LCH15, UseTime, false);
-                                else if (dd.DeviceType == "LCH20") AddDataItem(dd, datum, _listData_LCH20, UseTime, false);
-                                else if (dd.DeviceType == "LCH30") AddDataItem(dd, datum, _listData_LCH30, UseTime, false);
-                                else if (dd.DeviceType == "LCH15B") AddDataItem(dd, datum, _listData_LCH15B, UseTime, false);
-                                else if (dd.DeviceType == "LCH20B") AddDataItem(dd, datum, _listData_LCH20B, UseTime, false);
-                                else if (dd.DeviceType == "LCH30B") AddDataItem(dd, datum, _listData_LCH30B, UseTime, false);
-                                else if (dd.DeviceType == "LCM08B") AddDataItem(dd, datum, _listData_LCM08B, UseTime, false);
+                                AddDataItem(deviceInfo, datum, _listData_All, UseTime, true);
+                                if (deviceInfo.DeviceType == "LCK20") AddDataItem(deviceInfo, datum, _listData_LCK20, UseTime, false);
+                                else if (deviceInfo.DeviceType == "LCK30") AddDataItem(deviceInfo, datum, _listData_LCK30, UseTime, false);
+                                else if (deviceInfo.DeviceType == "LCK40") AddDataItem(deviceInfo, datum, _listData_LCK40, UseTime, false);
+                                else if (deviceInfo.DeviceType == "LCK60") AddDataItem(deviceInfo, datum, _listData_LCK60, UseTime, false);
+                                else if (deviceInfo.DeviceType == "LCH15") AddDataItem(deviceInfo, datum, _listData_LCH15, UseTime, false);
+                                else if (deviceInfo.DeviceType == "LCH20") AddDataItem(deviceInfo, datum, _listData_LCH20, UseTime, false);
+                                else if (deviceInfo.DeviceType == "LCH30") AddDataItem(deviceInfo, datum, _listData_LCH30, UseTime, false);
+                                else if (deviceInfo.DeviceType == "LCH15B") AddDataItem(deviceInfo, datum, _listData_LCH15B, UseTime, false);
+                                else if (deviceInfo.DeviceType == "LCH20B") AddDataItem(deviceInfo, datum, _listData_LCH20B, UseTime, false);
+                                else if (deviceInfo.DeviceType == "LCH30B") AddDataItem(deviceInfo, datum, _listData_LCH30B, UseTime, false);
+                                else if (deviceInfo.DeviceType == "LCM08B") AddDataItem(deviceInfo, datum, _listData_LCM08B, UseTime, false);
                             }
                             else
                             {
                                 // No reading for this device, so its rows are rebuilt through
                                 // AddDataItemNull.
-                                AddDataItemNull(dd, _listData_All, true);
-                                if (dd.DeviceType == "LCK20") AddDataItemNull(dd, _listData_LCK20, false);
-                                if (dd.DeviceType == "LCK30") AddDataItemNull(dd, _listData_LCK30, false);
-                                if (dd.DeviceType == "LCK40") AddDataItemNull(dd, _listData_LCK40, false);
-                                if (dd.DeviceType == "LCK60") AddDataItemNull(dd, _listData_LCK60, false);
-                                if (dd.DeviceType == "LCH15") AddDataItemNull(dd, _listData_LCH15, false);
-                                if (dd.DeviceType == "LCH20") AddDataItemNull(dd, _listData_LCH20, false);
-                                if (dd.DeviceType == "LCH30") AddDataItemNull(dd, _listData_LCH30, false);
-                                if (dd.DeviceType == "LCH15B") AddDataItemNull(dd, _listData_LCH15B, false);
-                                if (dd.DeviceType == "LCH20B") AddDataItemNull(dd, _listData_LCH20B, false);
-                                if (dd.DeviceType == "LCH30B") AddDataItemNull(dd, _listData_LCH30B, false);
-                                if (dd.DeviceType == "LCM08B") AddDataItemNull(dd, _listData_LCM08B, false);
+                                AddDataItemNull(deviceInfo, _listData_All, true);
+                                if (deviceInfo.DeviceType == "LCK20") AddDataItemNull(deviceInfo, _listData_LCK20, false);
+                                if (deviceInfo.DeviceType == "LCK30") AddDataItemNull(deviceInfo, _listData_LCK30, false);
+                                if (deviceInfo.DeviceType == "LCK40") AddDataItemNull(deviceInfo, _listData_LCK40, false);
+                                if (deviceInfo.DeviceType == "LCK60") AddDataItemNull(deviceInfo, _listData_LCK60, false);
+                                if (deviceInfo.DeviceType == "LCH15") AddDataItemNull(deviceInfo, _listData_LCH15, false);
+                                if (deviceInfo.DeviceType == "LCH20") AddDataItemNull(deviceInfo, _listData_LCH20, false);
+                                if (deviceInfo.DeviceType == "LCH30") AddDataItemNull(deviceInfo, _listData_LCH30, false);
+                                if (deviceInfo.DeviceType == "LCH15B") AddDataItemNull(deviceInfo, _listData_LCH15B, false);
+                                if (deviceInfo.DeviceType == "LCH20B") AddDataItemNull(deviceInfo, _listData_LCH20B, false);
+                                if (deviceInfo.DeviceType == "LCH30B") AddDataItemNull(deviceInfo, _listData_LCH30B, false);
+                                if (deviceInfo.DeviceType == "LCM08B") AddDataItemNull(deviceInfo, _listData_LCM08B, false);
                             }
 
                         }
@@ -100,9 +99,9 @@ namespace MiriDor
         {
             // Appends online devices not yet shown, then moves abnormal and alert devices to the
             // top.
-            List<string> GetDataIDList = new List<string>();
+            List<string> shownDeviceNoList = new List<string>();
             List<string> DeviceList = listDeviceInfo.Select(c => c.DeviceNo).ToList();
-            List<string> list999 = new List<string>();
+            List<string> newDeviceNoList = new List<string>();
 
             if (deviceDataAndUseTime == null)
             {
@@ -119,36 +118,35 @@ namespace MiriDor
             //加入在線設備
             foreach (var item in _listData_Online.Items)
             {
-                GetDataIDList.Add(((Control.DataItem)item).DeviceNo);
+                shownDeviceNoList.Add(((Control.DataItem)item).DeviceNo);
             }
 
             foreach (var item in DeviceList)
             {
-                if (!GetDataIDList.Contains(item))
+                if (!shownDeviceNoList.Contains(item))
                 {
-                    list999.Add(item);
+                    newDeviceNoList.Add(item);
                 }
             }
             // New devices are appended in descending string order, e.g. "B2", "A9", "A10".
-            list999 = list999.OrderByDescending(c => c).ToList();
+            newDeviceNoList = newDeviceNoList.OrderByDescending(c => c).ToList();
 
-            List<string> ReloctionList = new List<string>();
+            List<string> AlertList = new List<string>();
             List<string> AbnormalList = new List<string>();
 
-            foreach (var item in list999)
+            foreach (var item in newDeviceNoList)
             {
                 // Sorting by CreateDate descending makes FirstOrDefault the newest reading.
                 // Matching ignores case.
-                var DeviceData = DataList.OrderByDescending(c => c.CreateDate).Where(s => s.DeviceNo.ToUpper() == item.ToUpper() || s.DeviceNo.ToUpper() == item.ToUpper()).FirstOrDefault();
-                var deviceInfo = list.Where(s => s.DeviceNo.ToUpper() == item.ToUpper() || s.DeviceNo.ToUpper() == item.ToUpper()).FirstOrDefault();
-                var myDeviceUseTimeItem = myDeviceUseTime.Where(s => s.DeviceNo.ToUpper() == item.ToUpper() || s.DeviceNo.ToUpper() == item.ToUpper()).FirstOrDefault();
+                var DeviceData = DataList.OrderByDescending(c => c.CreateDate).Where(s => s.DeviceNo.ToUpper() == item.ToUpper()).FirstOrDefault();
+                var deviceInfo = list.Where(s => s.DeviceNo.ToUpper() == item.ToUpper()).FirstOrDefault();
+                var myDeviceUseTimeItem = myDeviceUseTime.Where(s => s.DeviceNo.ToUpper() == item.ToUpper()).FirstOrDefault();
                 int UseTime = myDeviceUseTimeItem == null ? 0 : myDeviceUseTimeItem.UseTime;
 
                 // A device missing either a reading or its info is not added.
                 if (DeviceData != null && deviceInfo != null)
                 {
-                    var NewItem = new Control.DataItem();
-                    NewItem = getDataItemByDeviceData(DeviceData, NewItem, deviceInfo, UseTime);
+                    var NewItem = getDataItemByDeviceData(DeviceData, new Control.DataItem(), deviceInfo, UseTime);
                     _listData_Online.Items.Add(NewItem);
                 }
             }
@@ -174,16 +172,15 @@ namespace MiriDor
                     item.IsJuJiaoYuJing == 1 || 
                     item.IsJuJiaoNoProtectYuJing == 1)
                 {
-                    ReloctionList.Add(item.DeviceNo);
+                    AlertList.Add(item.DeviceNo);
                 }
             }
 
 
-            // Relocated devices are handled before abnormal ones and each is inserted at index 0.
+            // Alert devices are handled before abnormal ones and each is inserted at index 0.
             // The abnormal devices therefore end above the alerts, and within each group the last
             // one ends topmost. E.g. alerts [A, B] and abnormal [C] give C, B, A.
-            int insertIndex = 0;
-            foreach (string DeviceNo in ReloctionList)
+            foreach (string DeviceNo in AlertList)
             {
                 int ItemIndex = getOnlineIndex(_listData_Online, DeviceNo);
                 if (ItemIndex >= 0)
@@ -192,17 +189,15 @@ namespace MiriDor
                     // device is not put back.
                     _listData_Online.Items.RemoveAt(ItemIndex);
 
-                    var datum = DataList.OrderByDescending(c => c.CreateDate).Where(s => s.DeviceNo.ToUpper() == DeviceNo.ToUpper() || s.DeviceNo.ToUpper() == DeviceNo.ToUpper()).FirstOrDefault();
-                    var deviceInfo = list.Where(s => s.DeviceNo.ToUpper() == DeviceNo.ToUpper() || s.DeviceNo.ToUpper() == DeviceNo.ToUpper()).FirstOrDefault();
-                    var myDeviceUseTimeItem = myDeviceUseTime.Where(s => s.DeviceNo.ToUpper() == DeviceNo.ToUpper() || s.DeviceNo.ToUpper() == DeviceNo.ToUpper()).FirstOrDefault();
+                    var datum = DataList.OrderByDescending(c => c.CreateDate).Where(s => s.DeviceNo.ToUpper() == DeviceNo.ToUpper()).FirstOrDefault();
+                    var deviceInfo = list.Where(s => s.DeviceNo.ToUpper() == DeviceNo.ToUpper()).FirstOrDefault();
+                    var myDeviceUseTimeItem = myDeviceUseTime.Where(s => s.DeviceNo.ToUpper() == DeviceNo.ToUpper()).FirstOrDefault();
                     int UseTime = myDeviceUseTimeItem == null ? 0 : myDeviceUseTimeItem.UseTime;
 
                     if (datum != null && deviceInfo != null)
                     {
-                        var NewItem = new Control.DataItem();
-                        NewItem = getDataItemByDeviceData(datum, NewItem, deviceInfo, UseTime);
+                        var NewItem = getDataItemByDeviceData(datum, new Control.DataItem(), deviceInfo, UseTime);
                         _listData_Online.Items.Insert(0, NewItem);
-                        insertIndex++;
                         // Scrolling follows the moved item only while isClickItem is 0.
                         if (isClickItem == 0) _listData_Online.ScrollIntoView(NewItem);
                     }
@@ -215,17 +210,15 @@ namespace MiriDor
                 {
                     _listData_Online.Items.RemoveAt(ItemIndex);
 
-                    var datum = DataList.OrderByDescending(c => c.CreateDate).Where(s => s.DeviceNo.ToUpper() == DeviceNo.ToUpper() || s.DeviceNo.ToUpper() == DeviceNo.ToUpper()).FirstOrDefault();
-                    var deviceInfo = list.Where(s => s.DeviceNo.ToUpper() == DeviceNo.ToUpper() || s.DeviceNo.ToUpper() == DeviceNo.ToUpper()).FirstOrDefault();
-                    var myDeviceUseTimeItem = myDeviceUseTime.Where(s => s.DeviceNo.ToUpper() == DeviceNo.ToUpper() || s.DeviceNo.ToUpper() == DeviceNo.ToUpper()).FirstOrDefault();
+                    var datum = DataList.OrderByDescending(c => c.CreateDate).Where(s => s.DeviceNo.ToUpper() == DeviceNo.ToUpper()).FirstOrDefault();
+                    var deviceInfo = list.Where(s => s.DeviceNo.ToUpper() == DeviceNo.ToUpper()).FirstOrDefault();
+                    var myDeviceUseTimeItem = myDeviceUseTime.Where(s => s.DeviceNo.ToUpper() == DeviceNo.ToUpper()).FirstOrDefault();
                     int UseTime = myDeviceUseTimeItem == null ? 0 : myDeviceUseTimeItem.UseTime;
 
                     if (datum != null && deviceInfo != null)
                     {
-                        var NewItem = new Control.DataItem();
-                        NewItem = getDataItemByDeviceData(datum, NewItem, deviceInfo, UseTime);
+                        var NewItem = getDataItemByDeviceData(datum, new Control.DataItem(), deviceInfo, UseTime);
                         _listData_Online.Items.Insert(0, NewItem);
-                        insertIndex++;
                         if (isClickItem == 0) _listData_Online.ScrollIntoView(NewItem);
                     }
                 }
@@ -268,21 +261,19 @@ namespace MiriDor
                     case "LCM08B": DeviceTypeList = _listData_LCM08B; break;
                 }
 
-                bool isMarked = false;
-                int ItemIndex = getOnlineIndex(DeviceTypeList, item.DeviceNo, out isMarked);
+                int ItemIndex = getOnlineIndex(DeviceTypeList, item.DeviceNo, out bool isMarked);
                 // Marked rows are left untouched, as are devices with no row yet.
                 if (ItemIndex >= 0 && !isMarked)
                 {
                     DeviceTypeList.Items.RemoveAt(ItemIndex);
 
-                    var datum = DataList.OrderByDescending(c => c.CreateDate).Where(s => s.DeviceNo.ToUpper() == item.DeviceNo.ToUpper() || s.DeviceNo.ToUpper() == item.DeviceNo.ToUpper()).FirstOrDefault();
-                    var myDeviceUseTimeItem = myDeviceUseTime.Where(s => s.DeviceNo.ToUpper() == item.DeviceNo.ToUpper() || s.DeviceNo.ToUpper() == item.DeviceNo.ToUpper()).FirstOrDefault();
+                    var datum = DataList.OrderByDescending(c => c.CreateDate).Where(s => s.DeviceNo.ToUpper() == item.DeviceNo.ToUpper()).FirstOrDefault();
+                    var myDeviceUseTimeItem = myDeviceUseTime.Where(s => s.DeviceNo.ToUpper() == item.DeviceNo.ToUpper()).FirstOrDefault();
                     int UseTime = myDeviceUseTimeItem == null ? 0 : myDeviceUseTimeItem.UseTime;
 
                     if (datum != null && item != null)
                     {
-                        var NewItem = new Control.DataItem();
-                        NewItem = getDataItemByDeviceData(datum, NewItem, item, UseTime);
+                        var NewItem = getDataItemByDeviceData(datum, new Control.DataItem(), item, UseTime);
                         // Each refreshed device moves to index 0, so the last one processed ends
                         // topmost.
                         DeviceTypeList.Items.Insert(0, NewItem);
@@ -311,6 +302,5 @@ namespace MiriDor
             CheckLCKDataItemAdd(listBox, data, deviceInfo, DataList, useTime);
         }
 
-        #endregion
     }
 }
