@@ -397,7 +397,6 @@ namespace MiriDor
         {
             this.Dispatcher.Invoke(new Action(() =>
             {
-                int i = 0;
                 // Returns without removing anything while use-time data is missing.
                 if (deviceDataAndUseTime == null) return;
                 if (deviceDataAndUseTime.myDeviceUseTime == null) return;
@@ -409,10 +408,6 @@ namespace MiriDor
                     DeviceInfo deviceInfo = listDeviceInfo.FirstOrDefault(s => s.DeviceNo == d.DeviceNo);
                     // As above, every DeviceNo in DataList needs a matching deviceInfo.
                     int indexLine = getOnlineIndex(_listData_Online, deviceInfo.DeviceNo, out bool IsOnline);
-                    MyDeviceUseTime MyDeviceUseTimeData = new MyDeviceUseTime();
-                    if (deviceDataAndUseTime != null)
-                        if (deviceDataAndUseTime.myDeviceUseTime != null)
-                            MyDeviceUseTimeData = deviceDataAndUseTime.myDeviceUseTime.FirstOrDefault(s => s.DeviceNo == deviceInfo.DeviceNo);
                     //需要看到的列中存在该数据，有可能设备是新上线
                     if (indexLine != -1)
                     {
@@ -521,7 +516,6 @@ namespace MiriDor
         {
             this.Dispatcher.Invoke(new Action(() =>
             {
-                int i = 0;
                 // Returns without removing anything while use-time data is missing.
                 if (deviceDataAndUseTime == null) return;
                 if (deviceDataAndUseTime.myDeviceUseTime == null) return;
@@ -579,7 +573,6 @@ namespace MiriDor
         {
             this.Dispatcher.Invoke(new Action(() =>
             {
-                int i = 0;
                 if (deviceDataAndUseTime == null) return;
                 if (deviceDataAndUseTime.myDeviceUseTime == null) return;
                 List<MyDeviceUseTime> DataListDeviceUseTimeAll = deviceDataAndUseTime.myDeviceUseTime;
@@ -640,7 +633,6 @@ namespace MiriDor
             // body inline.
             this.Dispatcher.Invoke(new Action(() =>
             {
-                int i = 0;
                 //判断在线表是否已存在此项
                 foreach (DataItem item in thisListBox.Items)
                 {
@@ -659,7 +651,6 @@ namespace MiriDor
                         // modified collection throws. Any further stale items need further calls.
                         return;
                     }
-                    i = i + 1;
                 }
             }));
         }
@@ -711,8 +702,8 @@ namespace MiriDor
             // Only whole days count, because TimeSpan.Days truncates: 47 hours between first start
             // and the reading gives "1天". No first start, or a reading earlier than the first
             // start, gives "0天".
-            int tempDeviceUseDay_DeviceUseDay = deviceInfo.FirstStartDate == null ? 0 : Convert.ToInt32(((data.CreateDate - deviceInfo.FirstStartDate.Value).Days));
-            di.DeviceUseDay = tempDeviceUseDay_DeviceUseDay > 0 ? tempDeviceUseDay_DeviceUseDay + "天" : "0天";
+            int deviceUseDay = deviceInfo.FirstStartDate == null ? 0 : (data.CreateDate - deviceInfo.FirstStartDate.Value).Days;
+            di.DeviceUseDay = deviceUseDay > 0 ? deviceUseDay + "天" : "0天";
             // Runs after every field is set, so whatever it changes for a model overrides the
             // generic values above.
             getDataItemClearedByDeviceType(deviceInfo.DeviceType, data, ref di);
@@ -812,8 +803,8 @@ namespace MiriDor
             di.CustomerMessage = CheckCustomerMessage(deviceInfo);
             di.TotalMinute = intDeviceUseTime + "分钟";
             // Same day count as for a reading, but measured up to LastEndDate.
-            int tempDeviceUseDay_DeviceUseDay = deviceInfo.FirstStartDate == null ? 0 : Convert.ToInt32(((deviceInfo.LastEndDate - deviceInfo.FirstStartDate.Value).Days));
-            di.DeviceUseDay = tempDeviceUseDay_DeviceUseDay > 0 ? tempDeviceUseDay_DeviceUseDay + "天" : "0天";
+            int deviceUseDay = deviceInfo.FirstStartDate == null ? 0 : (deviceInfo.LastEndDate - deviceInfo.FirstStartDate.Value).Days;
+            di.DeviceUseDay = deviceUseDay > 0 ? deviceUseDay + "天" : "0天";
             // The OnlyLine variant takes no DeviceData, since this device has none.
             getDataItemClearedByDeviceTypeOnlyLine(deviceInfo.DeviceType, ref di);
             di.bt_Delete.MouseUp += delegate (object sender, MouseButtonEventArgs e)
@@ -908,26 +899,25 @@ namespace MiriDor
             string[] Deviceno = list.Where(c => c.CustomerID == Apps.account.ID && c.DeviceNo.ToUpper().IndexOf(strSearchTextInput) > -1).Select(c => c.DeviceNo).ToArray();
             // This is a blocking service call on the UI thread. A null reply returns before the
             // Clear below, so the previous results stay on screen.
-            LCService.DeviceDataAndMyDeviceUseTime ddamdutData =  Apps.client.DeviceDataTop1ListNew(Deviceno.ToArray());
-            if (ddamdutData == null) return;
-            DeviceData[] deviceList = ddamdutData.myDeviceData;
-            MyDeviceUseTime[] MyDeviceUseTimelList = ddamdutData.myDeviceUseTime;
+            LCService.DeviceDataAndMyDeviceUseTime searchResult = Apps.client.DeviceDataTop1ListNew(Deviceno);
+            if (searchResult == null) return;
+            DeviceData[] deviceList = searchResult.myDeviceData;
+            MyDeviceUseTime[] useTimeList = searchResult.myDeviceUseTime;
             List<DeviceInfo> listfiltered = list.Where(c => c.DeviceNo.ToUpper().IndexOf(strSearchTextInput) > -1).ToList();
             // Results are cleared only once a reply has arrived.
             _listData_Search.Items.Clear();
-            int i = 0;
             // With no readings in the reply, the search list is left empty.
             if (deviceList != null)
             {
                 foreach (DeviceInfo temp in listfiltered)
                 {
-                    DeviceData deviceData = deviceList.FirstOrDefault(s => s.DeviceNo.ToUpper() == temp.DeviceNo.ToUpper() || s.DeviceNo.ToUpper() == temp.DeviceNo.ToUpper());
+                    DeviceData deviceData = deviceList.FirstOrDefault(s => s.DeviceNo.ToUpper() == temp.DeviceNo.ToUpper());
                     // myDeviceUseTime is enumerated whenever myDeviceData is non-null, so the
                     // reply is expected to carry both.
-                    MyDeviceUseTime MyDeviceUseTimeData_ddamdutData = MyDeviceUseTimelList.Where(s => s.DeviceNo.ToUpper() == temp.DeviceNo.ToUpper() || s.DeviceNo.ToUpper() == temp.DeviceNo.ToUpper()).FirstOrDefault();
+                    MyDeviceUseTime deviceUseTime = useTimeList.Where(s => s.DeviceNo.ToUpper() == temp.DeviceNo.ToUpper()).FirstOrDefault();
                     // UseTime is passed unchanged here, whereas the online updates pass UseTime /
                     // 60. A device with no use-time record gets 0.
-                    int totalMinute = MyDeviceUseTimeData_ddamdutData == null ? 0 : MyDeviceUseTimeData_ddamdutData.UseTime;
+                    int totalMinute = deviceUseTime == null ? 0 : deviceUseTime.UseTime;
                     // Devices without a latest reading still get a row, built by AddDataItemNull.
                     if (deviceData != null)
                     {
@@ -937,7 +927,6 @@ namespace MiriDor
                     {
                         AddDataItemNull(temp, _listData_Search, true);
                     }
-                    i = i + 1;
                 }
             }
         }
@@ -956,24 +945,24 @@ namespace MiriDor
                 // GotFocus bubbles up from whichever element inside the tab took focus. Its
                 // DataContext is cast directly, so a context of another type throws, and a null
                 // context skips the update.
-                Control.DataItem testDataItem = (Control.DataItem)((FrameworkElement)e.OriginalSource).DataContext;
-                if (testDataItem != null)
+                Control.DataItem focusedItem = (Control.DataItem)((FrameworkElement)e.OriginalSource).DataContext;
+                if (focusedItem != null)
                 {
                     strLastDeviceNo = strThisDeviceNo;
-                    strThisDeviceNo = testDataItem.DeviceNo;
+                    strThisDeviceNo = focusedItem.DeviceNo;
                     // Device numbers match exactly or case-insensitively. The device must be in
                     // list and have a DeviceGlassType value, or the next line throws.
-                    DeviceInfo deviceInfo = list.FirstOrDefault(s => s.DeviceNo == testDataItem.DeviceNo || s.DeviceNo.ToLower() == testDataItem.DeviceNo.ToLower());
+                    DeviceInfo deviceInfo = list.FirstOrDefault(s => s.DeviceNo == focusedItem.DeviceNo || s.DeviceNo.ToLower() == focusedItem.DeviceNo.ToLower());
                     // The glass type ID is copied onto the item so the title can show its
                     // description.
-                    testDataItem.DeviceGlassType = deviceInfo.DeviceGlassType.Value;
-                    getLastTitleStatus(testDataItem);
+                    focusedItem.DeviceGlassType = deviceInfo.DeviceGlassType.Value;
+                    getLastTitleStatus(focusedItem);
                 }
             }
             // Read again outside the check above, so isClickItem resets whenever focus lands on an
             // element carrying a DataItem, even with an empty result list.
-            DataItem deviceType = (DataItem)((FrameworkElement)e.OriginalSource).DataContext;
-            if (deviceType != null)
+            DataItem focusedData = (DataItem)((FrameworkElement)e.OriginalSource).DataContext;
+            if (focusedData != null)
                 isClickItem = 0;
         }
         #endregion
