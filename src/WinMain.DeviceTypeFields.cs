@@ -14,8 +14,6 @@ namespace MiriDor
     /// </summary>
     public partial class WinMain : RadWindow
     {
-        #region 透明化业务代码
-
         /// <summary>
         /// Fills a grid row from live data according to the model string. Each branch also blanks
         /// or zeroes the fields that belong to the other models, so a row that changes model keeps
@@ -30,8 +28,8 @@ namespace MiriDor
                 case "LCH20B":
                 case "LCH30B":
                     di.ShangBaoHuSanGuang = data.SBHSGValue.ToString() + "cd";
-                    // Convert.ToInt32 on a bool gives 1 for true and 0 for false, so the integer
-                    // warning fields only ever receive 0 or 1 here.
+                    // The reported warning levels are doubles; Convert.ToInt32 rounds each to the
+                    // nearest whole level.
                     di.IsShangBaoHuSanGuang = Convert.ToInt32(data.IsSBHSG.Value);
                     di.XiaBaoHuSanGuang = data.XBHSGValue.ToString() + "cd";
                     di.IsXiaBaoHuSanGuang = Convert.ToInt32(data.IsXBHSG.Value);
@@ -446,6 +444,5 @@ namespace MiriDor
             this.tb_selectInsideTemp.Foreground = Brushes.Gray;
             this.tb_selectRuler.Foreground = Brushes.Gray;
         }
-        #endregion 透明化业务代码
     }
 }
