@@ -30,7 +30,7 @@ namespace MiriDor
         /// Takes the main window's list boxes so a new device shows at once without reloading.
         /// There is one list per device type plus one list for all devices.
         /// </summary>
-        public WinAdd(ListBox _listALL, ListBox _listLCK20, ListBox _listLCK30, ListBox _listLCK40, ListBox _listLCK60, ListBox _listLCH15, ListBox _listLCH20, ListBox _listLCH30, ListBox _listLCH15B, ListBox _listLCH20B, ListBox _listLCH30B, ListBox _listData_LCM08B)
+        public WinAdd(ListBox _listALL, ListBox _listLCK20, ListBox _listLCK30, ListBox _listLCK40, ListBox _listLCK60, ListBox _listLCH15, ListBox _listLCH20, ListBox _listLCH30, ListBox _listLCH15B, ListBox _listLCH20B, ListBox _listLCH30B, ListBox _listLCM08B)
         {
             InitializeComponent();
             //加载设备列表
@@ -62,7 +62,7 @@ namespace MiriDor
             listLCH15B = _listLCH15B;
             listLCH20B = _listLCH20B;
             listLCH30B = _listLCH30B;
-            listLCM08B = _listData_LCM08B;
+            listLCM08B = _listLCM08B;
         }
 
         /// <summary>
@@ -79,7 +79,6 @@ namespace MiriDor
             temp.DeviceNo = tb_DeviceNo.Text;
             temp.IsOnline = false;
             temp.FirstDate = "下次登录显示日期";
-            temp.IsOnline = false;
             temp.DeviceType = name;
             temp.DeviceGlassType = DeviceGlassType;
             temp.JuJiaoNoProtectTemp = "0";
@@ -106,16 +105,16 @@ namespace MiriDor
             {
                 // Assumes a device type and a glass type are selected. The glass type ID comes
                 // from the Tag set in cb_selectTypeDevice_SelectionChanged.
-                var item = (ComboBoxItem)cb_selectTypeDevice.Items[cb_selectTypeDevice.SelectedIndex];
-                var item2 = (ComboBoxItem)cb_selectType.SelectedItem;
-                var who = item.Content.ToString();
-                var glass = Convert.ToInt32(item2.Tag);
+                var typeItem = (ComboBoxItem)cb_selectTypeDevice.Items[cb_selectTypeDevice.SelectedIndex];
+                var glassItem = (ComboBoxItem)cb_selectType.SelectedItem;
+                var typeName = typeItem.Content.ToString();
+                var glass = Convert.ToInt32(glassItem.Tag);
                 // The number is sent as typed, not upper-cased. Result codes: 0 added, 1 account
                 // not found, 2 failure, 3 duplicate. Any other value shows nothing.
-                int result = Apps.client.AddDeveceNo(tb_DeviceNo.Text, Apps.account.ID, glass, who);
+                int result = Apps.client.AddDeveceNo(tb_DeviceNo.Text, Apps.account.ID, glass, typeName);
                 if (result == 0)
                 {
-                    var itemTemp = addDataTem(who, glass);
+                    var itemTemp = addDataTem(typeName, glass);
                     // Only the type names listed here get a per-type row. Any other type appears
                     // only in the all-devices list.
                     if (itemTemp.DeviceType == "LCK20") listLCK20.Items.Add(itemTemp);
@@ -133,7 +132,7 @@ namespace MiriDor
 
                     // A separate instance is built for the all-devices list, because one control
                     // can have only one parent and cannot sit in two lists.
-                    var itemTemp2 = addDataTem(who, glass);
+                    var itemTemp2 = addDataTem(typeName, glass);
                     listALL.Items.Add(itemTemp2);
                     itemTemp2.changeImg();
                     MessageBox.Show("添加成功！", "提示", MessageBoxButton.OK);
@@ -172,8 +171,8 @@ namespace MiriDor
                     //玻璃类型
                     var temp = (ComboBoxItem)e.AddedItems[0];
                     // The selected type name is looked up in Apps.type to find its glass types.
-                    var typess = Apps.type.FirstOrDefault(s => s.TypeName == temp.Content.ToString()).GlassTypes;
-                    typess.ForEach(t =>
+                    var glassTypes = Apps.type.FirstOrDefault(s => s.TypeName == temp.Content.ToString()).GlassTypes;
+                    glassTypes.ForEach(t =>
                     {
                         cb_selectType.Items.Add(new ComboBoxItem() { Content = t.Description, Tag = t.ID });
                     });
