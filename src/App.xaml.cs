@@ -88,7 +88,7 @@ namespace MiriDor
             {
                 WindowLoading windowLoading = new WindowLoading();
                 windowLoading.Show();
-                Process process = Process.Start(str, fileName);
+                Process.Start(str, fileName);
                 Environment.Exit(0);
             }
         }

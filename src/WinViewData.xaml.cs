@@ -16,7 +16,7 @@ namespace MiriDor
     public partial class WinViewData : RadWindow
     {
         DispatcherTimer dispatcherTimer;
-        string deviceNod;
+        string deviceNo;
         /// <summary>
         /// The timer is created before InitializeComponent but started only after the first load.
         /// The data therefore appears at once and then refreshes every 3 seconds until the window
@@ -28,7 +28,7 @@ namespace MiriDor
             dispatcherTimer.Interval = new TimeSpan(0, 0, 3); //启动定时器（每隔3秒钟）
             dispatcherTimer.Tick += DispatcherTimer_Tick;
             Closed += (sender, e) => dispatcherTimer.Stop();
-            deviceNod = DeviceNo;
+            deviceNo = DeviceNo;
             InitializeComponent();
             UseLoad();
             LoadMessage();
@@ -55,7 +55,7 @@ namespace MiriDor
             DeviceLog[] result;
             try
             {
-                result = Apps.client.DeviceLog(new string[] { deviceNod });
+                result = Apps.client.DeviceLog(new string[] { deviceNo });
             }
             catch (Exception)
             {
@@ -95,7 +95,7 @@ namespace MiriDor
             {
                 // Errors from the service are only written to debug output. The window keeps the
                 // last shown values and the timer keeps running.
-                DeviceData result = Apps.client.DeviceDataTop1(deviceNod);
+                DeviceData result = Apps.client.DeviceDataTop1(deviceNo);
                 // When the service has no reading, every field keeps its previous value.
                 if (result != null)
                 {
