@@ -43,8 +43,8 @@ namespace MiriDor
 
                         int UseTime = 0;
 
-                        // deviceInfo is null when the device is not among the customer's devices; nothing
-                        // is refreshed then.
+                        // deviceInfo is null when the device is not among the customer's devices;
+                        // nothing is refreshed then.
                         if (DataList != null && deviceInfo != null)
                         {
                             LCService.DeviceData datum = DataList.Where(s => s.DeviceNo.ToLower() == deviceNo.ToLower()).FirstOrDefault();
